@@ -1,0 +1,472 @@
+using System;
+using System.IO.Ports;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace CyleTo
+{
+	internal class CTxRx
+	{
+		private Mode _Mode;
+
+		private bool _RemoveEcho;
+
+		private SerialPort port;
+
+		private int Time;
+
+		private bool _License;
+
+		private int timeStamp;
+
+		private int _TxBufSize;
+
+		private int _RxBufSize;
+
+		private string Error = "";
+
+		private bool firstTime = true;
+
+		public Boolean License
+		{
+			get { return _License; }
+			set { _License = value; }
+		}
+
+		private byte[] _TxBuf = new byte[600];
+
+		private byte[] _RxBuf = new byte[600];
+
+		public CTxRx(SerialPort _port)
+		{
+			port = _port;
+		}
+
+		public bool RemoveEcho
+		{
+			get{return _RemoveEcho;}
+			set{_RemoveEcho = value;}
+		}
+		public Mode Mode
+		{
+			get { return _Mode; }
+			set { _Mode = value; }
+		}
+
+		public string GetErrorMessage()
+		{
+			return Error;
+		}
+
+		public int GetTxBuffer(byte[] byteArray)
+		{
+			// Returns 0 and copies nothing when the destination is too small. The same rule
+			// applies to GetRxBuffer.
+			if (byteArray.GetLength(0) < _TxBufSize)
+				return 0;
+
+			Array.Copy(_TxBuf, byteArray,_TxBufSize);
+
+			return _TxBufSize;
+		}
+
+		public int GetRxBuffer(byte[] byteArray)
+		{
+			if (byteArray.GetLength(0) < _RxBufSize)
+				return 0;
+
+			Array.Copy(_RxBuf, byteArray, _RxBufSize);
+
+			return _RxBufSize;
+		}
+
+		public Result TxRx(byte[] TXBuf, int QueryLength, byte[] RXBuf, int ResponseLength)
+		{
+			Result result;
+			// Masking clears the sign bit, so the tick count stays non-negative after it wraps.
+			// The 30-minute check (1,800,000 ms) therefore never sees a negative start time.
+			int tickCount = System.Environment.TickCount & Int32.MaxValue;
+			_TxBufSize = 0;
+			_RxBufSize = 0;
+
+			if (!_License)
+			{
+				if (firstTime)
+				{
+					timeStamp = tickCount;
+					firstTime = false;
+					MessageBox.Show("WSMBS is running in evaluation mode and will run for 30 minutes.", "WSMBS Modbus Master RTU/ASCII Component");
+				}
+				else if ((tickCount - timeStamp) > 1800000)
+				{
+					return Result.DEMO_TIMEOUT;
+				}
+			}
+			// Time is stored unmasked at the end of each call. A call within 20 ms of the previous
+			// one waits 4 ms first, which adds a short gap between frames.
+			if ((tickCount - Time) < 20)
+			{
+				Thread.Sleep(4);
+			}
+
+			if (!port.IsOpen)
+			{
+				return Result.ISCLOSED;
+			}
+
+			switch (_Mode)
+			{
+				case Mode.RTU:
+					result = TxRxRTU(TXBuf, QueryLength, RXBuf, ResponseLength);
+					break;
+
+				case Mode.ASCII:
+					result = TxRxAscii(TXBuf, QueryLength, RXBuf, ResponseLength);
+					break;
+
+				default:
+					result = Result.SUCCESS;
+					break;
+			}
+
+			Time = System.Environment.TickCount;
+
+			return result;
+		}
+
+		private Result TxRxRTU(byte[] TXBuf, int QueryLength, byte[] RXBuf, int ResponseLength)
+		{
+			int nRead1 = 0;
+			Result result2;
+
+			// TXBuf must have two spare bytes after QueryLength, because the CRC is written there.
+			byte[] bLRC = CCRC16.CRC16(TXBuf, QueryLength);
+			TXBuf[QueryLength] = bLRC[0];
+			TXBuf[QueryLength + 1] = bLRC[1];
+
+			port.DiscardInBuffer();
+			port.DiscardOutBuffer();
+			try
+			{
+				port.Write(TXBuf, 0, QueryLength + 2);
+				
+			}
+			catch (Exception e)
+			{
+				Error = e.Message;
+				return Result.WRITE;
+			}
+
+			_TxBufSize = QueryLength + 2;
+			Array.Copy(TXBuf, _TxBuf, _TxBufSize);
+
+			if (_RemoveEcho)
+			{
+				try
+				{
+					do
+					{
+						// The echo is read over the start of RXBuf and then discarded. Exactly as
+						// many bytes as were sent are consumed.
+						nRead1 += port.Read(RXBuf, 0, _TxBufSize - nRead1);
+					}
+					while (_TxBufSize - nRead1 > 0);
+				}
+				catch (TimeoutException te)
+				{
+					Error = te.Message;
+					return Result.RESPONSE_TIMEOUT;
+				}
+				catch (Exception e)
+				{
+					Error = e.Message;
+					return Result.READ;
+				}
+
+				nRead1 = 0;
+			}
+			//No response
+			if (TXBuf[0] == 0)
+			{
+				return Result.SUCCESS;
+			}
+
+			try
+			{
+				do
+				{
+					// Five bytes are read first. That is the full size of an exception reply:
+					// address, function, code and two CRC bytes.
+					nRead1 += port.Read(RXBuf, nRead1, 5 - nRead1);
+				}
+				while (5 - nRead1 > 0);
+				
+			}
+			catch (TimeoutException te)
+			{
+				Error = te.Message;
+				return Result.RESPONSE_TIMEOUT;
+			}
+			catch (Exception e)
+			{
+				Error = e.Message;
+				return Result.READ;
+			}
+			finally
+			{
+				// Whatever arrived is kept as the last received frame, even when the read times
+				// out or fails.
+				_RxBufSize = nRead1;
+				Array.Copy(RXBuf, _RxBuf, _RxBufSize);
+			}
+				
+			//Exception Response
+			if (RXBuf[1] > 128)
+			{
+				// A CRC run over a frame that includes its own CRC gives 0x0000 when the frame is
+				// intact.
+				byte[] bExceptionLRC = CCRC16.CRC16(RXBuf, 5);
+				if (bExceptionLRC[0] == 0x00 && bExceptionLRC[1] == 0x00)
+				{
+					// The device's exception code becomes the returned Result value.
+					return (Result)RXBuf[2];
+				}
+				else
+				{
+					return Result.CRC;
+				}
+			}
+
+			//Normal Response
+			if (ResponseLength == Int32.MaxValue)
+			{
+				if (RXBuf[1] != 0x11)
+				{
+					return Result.RESPONSE;
+				}
+				else
+				{
+					ResponseLength = RXBuf[2] + 3;
+				}
+			}
+
+			try
+			{
+				int Length = ResponseLength + 2;
+				do
+				{
+					// Reading continues after the five bytes already in RXBuf.
+					nRead1 += port.Read(RXBuf, nRead1, Length - nRead1);
+				}
+				while (Length - nRead1 > 0);
+				
+			}
+			catch (TimeoutException te)
+			{
+				Error = te.Message;
+				return Result.RESPONSE_TIMEOUT;
+			}
+			catch (Exception e)
+			{
+				Error = e.Message;
+				return Result.READ;
+			}
+			finally
+			{
+				_RxBufSize = nRead1;
+				Array.Copy(RXBuf, _RxBuf, _RxBufSize);
+			}
+
+			
+			byte[] b = CCRC16.CRC16(RXBuf, ResponseLength + 2);
+
+			if ((b[0] == 0x00) && (b[1] == 0x00))
+			{
+				result2 = Result.SUCCESS;
+			}
+			else
+			{
+				result2 = Result.CRC;
+			}
+
+			return result2;
+
+		}
+
+		private Result TxRxAscii(byte[] TXBuf, int QueryLength, byte[] RXBuf, int ResponseLength)
+		{
+			int ascLength;
+			int index;
+			Result result1;
+			int nRead1 = 0;
+			// Text framing needs two characters per byte plus colon, LRC and CR LF: 2n+5 in all.
+			// For example, a 6-byte query is sent as 17 characters.
+			byte[] TXBuf1 = new byte[531];
+			byte[] TempBuf1 = new byte[523];
+
+			CAscii.RTU2ASCII(TXBuf, QueryLength, TXBuf1);
+			byte LRC = CAscii.LRC(TXBuf, QueryLength);
+			TXBuf1[0] = 0x3a;
+			TXBuf1[QueryLength * 2 + 1] = CAscii.Num2Ascii(ByteAccess.HI4BITS(LRC));
+			TXBuf1[QueryLength * 2 + 2] = CAscii.Num2Ascii(ByteAccess.LO4BITS(LRC));
+			TXBuf1[QueryLength * 2 + 3] = 0x0d;
+			TXBuf1[QueryLength * 2 + 4] = 0x0a;
+			port.DiscardInBuffer();
+			port.DiscardOutBuffer();
+			try
+			{
+				port.Write(TXBuf1, 0, QueryLength * 2 + 5);
+				
+
+			}
+			catch (Exception e)
+			{
+				Error = e.Message;
+				return Result.WRITE;
+			}
+
+			_TxBufSize = QueryLength * 2 + 5;
+			Array.Copy(TXBuf1, _TxBuf, _TxBufSize);
+
+			// Address 0 returns before any echo or reply is read. Unlike binary mode, the echo is
+			// not consumed here.
+			if (TXBuf[0] == 0)
+			{
+				result1 = Result.SUCCESS;
+				return result1;
+			}
+			else
+			{
+				if (_RemoveEcho)
+				{
+					try
+					{
+						do
+						{
+							nRead1 += port.Read(RXBuf, 0, _TxBufSize - nRead1);
+						}
+						while (_TxBufSize - nRead1 > 0);
+					}
+					catch (TimeoutException te)
+					{
+						Error = te.Message;
+						return Result.RESPONSE_TIMEOUT;
+					}
+					catch (Exception e)
+					{
+						Error = e.Message;
+						return Result.READ;
+					}
+					nRead1 = 0;
+				}
+
+				try
+				{
+					do
+					{
+						// Eleven characters hold a whole exception reply: colon, then address,
+						// function, code and LRC as two characters each, then CR LF.
+						nRead1 += port.Read(TempBuf1, nRead1, 11 - nRead1);
+					}
+					while (11 - nRead1 > 0);
+					
+				}
+				catch (TimeoutException te)
+				{
+					Error = te.Message;
+					return Result.RESPONSE_TIMEOUT;
+				}
+				catch (Exception e)
+				{
+					Error = e.Message;
+					return Result.READ;
+				}
+				finally
+				{
+					_RxBufSize = nRead1;
+					Array.Copy(TempBuf1, _RxBuf, _RxBufSize);
+				}
+
+				//Exception Response
+				if (CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(TempBuf1[3]), CAscii.Ascii2Num(TempBuf1[4])) > 128)
+				{
+					
+					if (CAscii.VerifyRespLRC(TempBuf1, 11))
+					{
+						return (Result)CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(TempBuf1[5]), CAscii.Ascii2Num(TempBuf1[6]));
+					}
+					else
+					{
+						return Result.CRC;
+					}
+				}
+
+				//Normal Response
+				if (ResponseLength == Int32.MaxValue)
+				{
+					if (CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(TempBuf1[3]), CAscii.Ascii2Num(TempBuf1[4])) != 0x11)
+					{
+						return Result.RESPONSE;
+					}
+					else
+					{
+						ResponseLength = CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(TempBuf1[5]), CAscii.Ascii2Num(TempBuf1[6])) + 3;
+					}
+				}
+
+				try
+				{
+					// The 11 characters already read count toward this total.
+					int Length = ResponseLength * 2 + 5;
+					do
+					{
+						nRead1 += port.Read(TempBuf1, nRead1, Length - nRead1);
+					}
+					while (Length - nRead1 > 0);
+					
+				}
+				catch (TimeoutException te)
+				{
+					Error = te.Message;
+					return Result.RESPONSE_TIMEOUT;
+				}
+				catch (Exception e)
+				{
+					Error = e.Message;
+					return Result.READ;
+				}
+				finally
+				{
+					_RxBufSize = nRead1;
+					Array.Copy(TempBuf1, _RxBuf, _RxBufSize);
+				}
+
+				if (!CAscii.VerifyRespLRC(TempBuf1, nRead1))
+				{
+					return Result.CRC;
+				}
+
+				if ((((byte)TempBuf1[nRead1 - 2]) != 0x0d) || ((byte)(TempBuf1[nRead1 - 1]) != 0x0a))
+				{
+					return Result.RESPONSE;
+				}
+
+				index = 0;
+				// (nRead1 - 5) / 2 equals ResponseLength, so only the data bytes are decoded. The
+				// LRC and the framing characters are left out. For example, 19 characters give 7
+				// bytes.
+				ascLength = ((nRead1 - 5) / 2);
+				while (index < ascLength)
+				{
+					RXBuf[index] = CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(TempBuf1[1 + index * 2]), CAscii.Ascii2Num(TempBuf1[2 + index * 2]));
+					index++;
+				}
+
+				return Result.SUCCESS;
+			}
+
+			
+		}
+
+	}
+}
