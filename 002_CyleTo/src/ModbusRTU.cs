@@ -1,11 +1,12 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
+using Modbus.RTU;
 
 namespace CyleTo
 {
     /// <summary>
-    /// Wraps a WSMBSControl for Modbus RTU on a serial port. All members work on static state, so
+    /// Wraps a ModbusRTUControl for Modbus RTU on a serial port. All members work on static state, so
     /// every instance shares one port and one connection flag.
     /// </summary>
     class ModbusRTU
@@ -18,7 +19,7 @@ namespace CyleTo
 
         public static bool connected = false;
 
-        public static WSMBSControl wsmbs;
+        public static ModbusRTUControl wsmbs;
 
         /// <summary>
         /// Default constructor.
@@ -26,7 +27,7 @@ namespace CyleTo
         public ModbusRTU()
         {
             // Each new instance replaces the shared control for every existing instance.
-            wsmbs = new WSMBSControl();
+            wsmbs = new ModbusRTUControl();
         }
 
         public bool connect(string port)
@@ -39,18 +40,18 @@ namespace CyleTo
             }
             else
             {
-                wsmbs.Mode = Mode.RTU;
+                wsmbs.Mode = ModeRTU.RTU;
                 wsmbs.PortName = port;
                 // Fixed line settings: 115200 baud, 8N1-style framing with no parity, and a 1000
                 // ms response timeout.
                 wsmbs.BaudRate = 115200;
                 wsmbs.StopBits = 1;
-                wsmbs.Parity = Parity.None;
+                wsmbs.Parity = ParityRTU.None;
                 wsmbs.ResponseTimeout = 1000;
 
-                Result opened = wsmbs.Open();
+                ResultRTU opened = wsmbs.Open();
 
-                if (opened != Result.Ok)
+                if (opened != ResultRTU.SUCCESS)
                 {
                     // On failure, the error is shown to the user and false is returned; nothing is
                     // thrown.
@@ -69,18 +70,18 @@ namespace CyleTo
         /// Opens with caller-supplied settings without first checking or closing an existing
         /// connection.
         /// </summary>
-        public bool connect(string port, int baudrate, Int16 stopbits, Parity parity, int response_timeout)
+        public bool connect(string port, int baudrate, Int16 stopbits, ParityRTU parity, int response_timeout)
         {
-            wsmbs.Mode = Mode.RTU;
+            wsmbs.Mode = ModeRTU.RTU;
             wsmbs.PortName = port;
             wsmbs.BaudRate = baudrate;
             wsmbs.StopBits = stopbits;
             wsmbs.Parity = parity;
             wsmbs.ResponseTimeout = response_timeout;
 
-            Result opened = wsmbs.Open();
+            ResultRTU opened = wsmbs.Open();
 
-            if (opened != Result.Ok)
+            if (opened != ResultRTU.SUCCESS)
             {
                 MessageBox.Show(wsmbs.GetLastErrorString());
             }
@@ -104,10 +105,10 @@ namespace CyleTo
             short[] regs = new short[2];
 
             mtx_mb.WaitOne();
-            Result modbus_op = wsmbs.ReadHoldingRegisters(mb_id, addr, 1, regs);
+            ResultRTU modbus_op = wsmbs.ReadHoldingRegisters(mb_id, addr, 1, regs);
             mtx_mb.ReleaseMutex();
 
-            if (modbus_op != Result.Ok)
+            if (modbus_op != ResultRTU.SUCCESS)
             {
                 throw new Exception(wsmbs.GetLastErrorString());
             }
@@ -122,10 +123,10 @@ namespace CyleTo
             regs[0] = value; regs[1] = 0;
 
             mtx_mb.WaitOne();
-            Result modbus_op = wsmbs.WriteMultipleRegisters(mb_id, addr, 1, regs);
+            ResultRTU modbus_op = wsmbs.WriteMultipleRegisters(mb_id, addr, 1, regs);
             mtx_mb.ReleaseMutex();
 
-            if (modbus_op != Result.Ok)
+            if (modbus_op != ResultRTU.SUCCESS)
             {
                 throw new Exception(wsmbs.GetLastErrorString());
             }
@@ -136,10 +137,10 @@ namespace CyleTo
             short[] regs = new short[2];
 
             mtx_mb.WaitOne();
-            Result modbus_op = wsmbs.ReadHoldingRegisters(mb_id, addr, 2, regs);
+            ResultRTU modbus_op = wsmbs.ReadHoldingRegisters(mb_id, addr, 2, regs);
             mtx_mb.ReleaseMutex();
 
-            if (modbus_op != Result.Ok)
+            if (modbus_op != ResultRTU.SUCCESS)
             {
                 throw new Exception(wsmbs.GetLastErrorString());
             }
@@ -161,11 +162,11 @@ namespace CyleTo
 
             mtx_mb.WaitOne();
 
-            Result modbus_op = wsmbs.WriteMultipleRegisters(mb_id, addr, 2, regs);
+            ResultRTU modbus_op = wsmbs.WriteMultipleRegisters(mb_id, addr, 2, regs);
 
             mtx_mb.ReleaseMutex();
 
-            if (modbus_op != Result.Ok)
+            if (modbus_op != ResultRTU.SUCCESS)
             {
                 throw new Exception(wsmbs.GetLastErrorString());
             }
@@ -179,12 +180,12 @@ namespace CyleTo
         {
             mtx_mb.WaitOne();
 
-            Result modbus_op = wsmbs.ReadInputRegisters(
+            ResultRTU modbus_op = wsmbs.ReadInputRegisters(
                 mb_id, addr, no_reg, registers);
 
             mtx_mb.ReleaseMutex();
 
-            if (modbus_op != Result.Ok)
+            if (modbus_op != ResultRTU.SUCCESS)
             {
                 throw new Exception(wsmbs.GetLastErrorString());
             }
@@ -199,12 +200,12 @@ namespace CyleTo
 
             mtx_mb.WaitOne();
 
-            Result modbus_op = wsmbs.ReadHoldingRegisters(
+            ResultRTU modbus_op = wsmbs.ReadHoldingRegisters(
                 mb_id, addr, no_reg, regs);
 
             mtx_mb.ReleaseMutex();
 
-            if (modbus_op != Result.Ok)
+            if (modbus_op != ResultRTU.SUCCESS)
             {
                 throw new Exception(wsmbs.GetLastErrorString());
             }
@@ -217,11 +218,11 @@ namespace CyleTo
 
             mtx_mb.WaitOne();
 
-            Result modbus_op = wsmbs.WriteMultipleRegisters(mb_id, addr, no_reg, regs);
+            ResultRTU modbus_op = wsmbs.WriteMultipleRegisters(mb_id, addr, no_reg, regs);
 
             mtx_mb.ReleaseMutex();
 
-            if (modbus_op != Result.Ok)
+            if (modbus_op != ResultRTU.SUCCESS)
             {
                 throw new Exception(wsmbs.GetLastErrorString());
             }

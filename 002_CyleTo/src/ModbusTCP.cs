@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
+using Modbus.TCP;
 
 namespace CyleTo
 {
@@ -42,7 +43,7 @@ namespace CyleTo
                 // ModbusTCP.connected below.
                 ResultTCP connected = wsmbs.Connect(ipAddress, port);
                 
-                if (connected == ResultTCP.Ok)
+                if (connected == ResultTCP.SUCCESS)
                 {
                     ModbusTCP.connected = true;
                 }
@@ -66,7 +67,7 @@ namespace CyleTo
             ResultTCP modbus_op = wsmbs.ReadHoldingRegisters(mb_id, addr, 1, regs);
             mtx_mb.ReleaseMutex();
 
-            if (modbus_op != ResultTCP.Ok)
+            if (modbus_op != ResultTCP.SUCCESS)
             {
                 throw new Exception(wsmbs.GetLastErrorString());
             }
@@ -84,7 +85,7 @@ namespace CyleTo
             ResultTCP modbus_op = wsmbs.WriteMultipleRegisters(mb_id, addr, 1, regs);
             mtx_mb.ReleaseMutex();
 
-            if (modbus_op != ResultTCP.Ok)
+            if (modbus_op != ResultTCP.SUCCESS)
             {
                 throw new Exception(wsmbs.GetLastErrorString());
             }
@@ -98,7 +99,7 @@ namespace CyleTo
             ResultTCP modbus_op = wsmbs.ReadHoldingRegisters(mb_id, addr, 2, regs);
             mtx_mb.ReleaseMutex();
 
-            if (modbus_op != ResultTCP.Ok)
+            if (modbus_op != ResultTCP.SUCCESS)
             {
                 throw new Exception(wsmbs.GetLastErrorString());
             }
@@ -123,7 +124,7 @@ namespace CyleTo
 
             mtx_mb.ReleaseMutex();
 
-            if (modbus_op != ResultTCP.Ok)
+            if (modbus_op != ResultTCP.SUCCESS)
             {
                 throw new Exception(wsmbs.GetLastErrorString());
             }
@@ -139,7 +140,7 @@ namespace CyleTo
 
             mtx_mb.ReleaseMutex();
 
-            if (modbus_op != ResultTCP.Ok)
+            if (modbus_op != ResultTCP.SUCCESS)
             {
                 throw new Exception(wsmbs.GetLastErrorString());
             }
@@ -159,7 +160,7 @@ namespace CyleTo
 
             mtx_mb.ReleaseMutex();
 
-            if (modbus_op != ResultTCP.Ok)
+            if (modbus_op != ResultTCP.SUCCESS)
             {
                 throw new Exception(wsmbs.GetLastErrorString());
             }
@@ -176,7 +177,7 @@ namespace CyleTo
 
             mtx_mb.ReleaseMutex();
 
-            if (modbus_op != ResultTCP.Ok)
+            if (modbus_op != ResultTCP.SUCCESS)
             {
                 throw new Exception(wsmbs.GetLastErrorString());
             }

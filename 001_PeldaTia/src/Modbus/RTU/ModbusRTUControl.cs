@@ -334,9 +334,8 @@ namespace Modbus.RTU
 				port.Parity = (System.IO.Ports.Parity)_Parity;
 				port.PortName = _PortName;
 				port.RtsEnable = _RTSEnable;
-				// RTU frames are binary and may contain 0x00 bytes. Discarding nulls would drop
-				// them and break the frame.
-				port.DiscardNull = false;
+				// RTU frames are binary and may contain 0x00 bytes. DiscardNull keeps its default,
+				// false, so no null is dropped; it is not set, as Mono's setter always throws.
 				port.DtrEnable = _DTREnable;
 				// No hardware handshake is used, so RTS and DTR follow only the RTSEnable and
 				// DTREnable properties.
@@ -370,7 +369,7 @@ namespace Modbus.RTU
 				Error = ex.Message;
 				Res = Resultrtu = ResultRTU.NOT_AVAILABLE; return Resultrtu;
 			}
-			Res = Resultrtu = ResultRTU.OK; return Resultrtu;
+			Res = Resultrtu = ResultRTU.SUCCESS; return Resultrtu;
 		}
 		public void  Close()
 		{

@@ -3,11 +3,11 @@ using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace CyleTo
+namespace Modbus.RTU
 {
-	internal class CTxRx
+	internal class CTxRxRTU
 	{
-		private Mode _Mode;
+		private ModeRTU _Mode;
 
 		private bool _RemoveEcho;
 
@@ -37,7 +37,7 @@ namespace CyleTo
 
 		private byte[] _RxBuf = new byte[600];
 
-		public CTxRx(SerialPort _port)
+		public CTxRxRTU(SerialPort _port)
 		{
 			port = _port;
 		}
@@ -47,7 +47,7 @@ namespace CyleTo
 			get{return _RemoveEcho;}
 			set{_RemoveEcho = value;}
 		}
-		public Mode Mode
+		public ModeRTU Mode
 		{
 			get { return _Mode; }
 			set { _Mode = value; }
@@ -80,9 +80,9 @@ namespace CyleTo
 			return _RxBufSize;
 		}
 
-		public Result TxRx(byte[] TXBuf, int QueryLength, byte[] RXBuf, int ResponseLength)
+		public ResultRTU TxRx(byte[] TXBuf, int QueryLength, byte[] RXBuf, int ResponseLength)
 		{
-			Result result;
+			ResultRTU result;
 			// Masking clears the sign bit, so the tick count stays non-negative after it wraps.
 			// The 30-minute check (1,800,000 ms) therefore never sees a negative start time.
 			int tickCount = System.Environment.TickCount & Int32.MaxValue;
@@ -99,7 +99,7 @@ namespace CyleTo
 				}
 				else if ((tickCount - timeStamp) > 1800000)
 				{
-					return Result.DEMO_TIMEOUT;
+					return ResultRTU.DEMO_TIMEOUT;
 				}
 			}
 			// Time is stored unmasked at the end of each call. A call within 20 ms of the previous
@@ -111,21 +111,21 @@ namespace CyleTo
 
 			if (!port.IsOpen)
 			{
-				return Result.ISCLOSED;
+				return ResultRTU.ISCLOSED;
 			}
 
 			switch (_Mode)
 			{
-				case Mode.RTU:
+				case ModeRTU.RTU:
 					result = TxRxRTU(TXBuf, QueryLength, RXBuf, ResponseLength);
 					break;
 
-				case Mode.ASCII:
+				case ModeRTU.ASCII:
 					result = TxRxAscii(TXBuf, QueryLength, RXBuf, ResponseLength);
 					break;
 
 				default:
-					result = Result.SUCCESS;
+					result = ResultRTU.SUCCESS;
 					break;
 			}
 
@@ -134,10 +134,10 @@ namespace CyleTo
 			return result;
 		}
 
-		private Result TxRxRTU(byte[] TXBuf, int QueryLength, byte[] RXBuf, int ResponseLength)
+		private ResultRTU TxRxRTU(byte[] TXBuf, int QueryLength, byte[] RXBuf, int ResponseLength)
 		{
 			int nRead1 = 0;
-			Result result2;
+			ResultRTU result2;
 
 			// TXBuf must have two spare bytes after QueryLength, because the CRC is written there.
 			byte[] bLRC = CCRC16.CRC16(TXBuf, QueryLength);
@@ -154,7 +154,7 @@ namespace CyleTo
 			catch (Exception e)
 			{
 				Error = e.Message;
-				return Result.WRITE;
+				return ResultRTU.WRITE;
 			}
 
 			_TxBufSize = QueryLength + 2;
@@ -175,12 +175,12 @@ namespace CyleTo
 				catch (TimeoutException te)
 				{
 					Error = te.Message;
-					return Result.RESPONSE_TIMEOUT;
+					return ResultRTU.RESPONSE_TIMEOUT;
 				}
 				catch (Exception e)
 				{
 					Error = e.Message;
-					return Result.READ;
+					return ResultRTU.READ;
 				}
 
 				nRead1 = 0;
@@ -188,7 +188,7 @@ namespace CyleTo
 			//No response
 			if (TXBuf[0] == 0)
 			{
-				return Result.SUCCESS;
+				return ResultRTU.SUCCESS;
 			}
 
 			try
@@ -205,12 +205,12 @@ namespace CyleTo
 			catch (TimeoutException te)
 			{
 				Error = te.Message;
-				return Result.RESPONSE_TIMEOUT;
+				return ResultRTU.RESPONSE_TIMEOUT;
 			}
 			catch (Exception e)
 			{
 				Error = e.Message;
-				return Result.READ;
+				return ResultRTU.READ;
 			}
 			finally
 			{
@@ -228,12 +228,12 @@ namespace CyleTo
 				byte[] bExceptionLRC = CCRC16.CRC16(RXBuf, 5);
 				if (bExceptionLRC[0] == 0x00 && bExceptionLRC[1] == 0x00)
 				{
-					// The device's exception code becomes the returned Result value.
-					return (Result)RXBuf[2];
+					// The device's exception code becomes the returned ResultRTU value.
+					return (ResultRTU)RXBuf[2];
 				}
 				else
 				{
-					return Result.CRC;
+					return ResultRTU.CRC;
 				}
 			}
 
@@ -242,7 +242,7 @@ namespace CyleTo
 			{
 				if (RXBuf[1] != 0x11)
 				{
-					return Result.RESPONSE;
+					return ResultRTU.RESPONSE;
 				}
 				else
 				{
@@ -264,12 +264,12 @@ namespace CyleTo
 			catch (TimeoutException te)
 			{
 				Error = te.Message;
-				return Result.RESPONSE_TIMEOUT;
+				return ResultRTU.RESPONSE_TIMEOUT;
 			}
 			catch (Exception e)
 			{
 				Error = e.Message;
-				return Result.READ;
+				return ResultRTU.READ;
 			}
 			finally
 			{
@@ -282,22 +282,22 @@ namespace CyleTo
 
 			if ((b[0] == 0x00) && (b[1] == 0x00))
 			{
-				result2 = Result.SUCCESS;
+				result2 = ResultRTU.SUCCESS;
 			}
 			else
 			{
-				result2 = Result.CRC;
+				result2 = ResultRTU.CRC;
 			}
 
 			return result2;
 
 		}
 
-		private Result TxRxAscii(byte[] TXBuf, int QueryLength, byte[] RXBuf, int ResponseLength)
+		private ResultRTU TxRxAscii(byte[] TXBuf, int QueryLength, byte[] RXBuf, int ResponseLength)
 		{
 			int ascLength;
 			int index;
-			Result result1;
+			ResultRTU result1;
 			int nRead1 = 0;
 			// Text framing needs two characters per byte plus colon, LRC and CR LF: 2n+5 in all.
 			// For example, a 6-byte query is sent as 17 characters.
@@ -322,7 +322,7 @@ namespace CyleTo
 			catch (Exception e)
 			{
 				Error = e.Message;
-				return Result.WRITE;
+				return ResultRTU.WRITE;
 			}
 
 			_TxBufSize = QueryLength * 2 + 5;
@@ -332,7 +332,7 @@ namespace CyleTo
 			// not consumed here.
 			if (TXBuf[0] == 0)
 			{
-				result1 = Result.SUCCESS;
+				result1 = ResultRTU.SUCCESS;
 				return result1;
 			}
 			else
@@ -350,12 +350,12 @@ namespace CyleTo
 					catch (TimeoutException te)
 					{
 						Error = te.Message;
-						return Result.RESPONSE_TIMEOUT;
+						return ResultRTU.RESPONSE_TIMEOUT;
 					}
 					catch (Exception e)
 					{
 						Error = e.Message;
-						return Result.READ;
+						return ResultRTU.READ;
 					}
 					nRead1 = 0;
 				}
@@ -374,12 +374,12 @@ namespace CyleTo
 				catch (TimeoutException te)
 				{
 					Error = te.Message;
-					return Result.RESPONSE_TIMEOUT;
+					return ResultRTU.RESPONSE_TIMEOUT;
 				}
 				catch (Exception e)
 				{
 					Error = e.Message;
-					return Result.READ;
+					return ResultRTU.READ;
 				}
 				finally
 				{
@@ -393,11 +393,11 @@ namespace CyleTo
 					
 					if (CAscii.VerifyRespLRC(TempBuf1, 11))
 					{
-						return (Result)CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(TempBuf1[5]), CAscii.Ascii2Num(TempBuf1[6]));
+						return (ResultRTU)CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(TempBuf1[5]), CAscii.Ascii2Num(TempBuf1[6]));
 					}
 					else
 					{
-						return Result.CRC;
+						return ResultRTU.CRC;
 					}
 				}
 
@@ -406,7 +406,7 @@ namespace CyleTo
 				{
 					if (CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(TempBuf1[3]), CAscii.Ascii2Num(TempBuf1[4])) != 0x11)
 					{
-						return Result.RESPONSE;
+						return ResultRTU.RESPONSE;
 					}
 					else
 					{
@@ -428,12 +428,12 @@ namespace CyleTo
 				catch (TimeoutException te)
 				{
 					Error = te.Message;
-					return Result.RESPONSE_TIMEOUT;
+					return ResultRTU.RESPONSE_TIMEOUT;
 				}
 				catch (Exception e)
 				{
 					Error = e.Message;
-					return Result.READ;
+					return ResultRTU.READ;
 				}
 				finally
 				{
@@ -443,12 +443,12 @@ namespace CyleTo
 
 				if (!CAscii.VerifyRespLRC(TempBuf1, nRead1))
 				{
-					return Result.CRC;
+					return ResultRTU.CRC;
 				}
 
 				if ((((byte)TempBuf1[nRead1 - 2]) != 0x0d) || ((byte)(TempBuf1[nRead1 - 1]) != 0x0a))
 				{
-					return Result.RESPONSE;
+					return ResultRTU.RESPONSE;
 				}
 
 				index = 0;
@@ -462,7 +462,7 @@ namespace CyleTo
 					index++;
 				}
 
-				return Result.SUCCESS;
+				return ResultRTU.SUCCESS;
 			}
 
 			

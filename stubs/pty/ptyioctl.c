@@ -1,0 +1,34 @@
+/* Stand-in for the modem-control lines of a serial port. Mono's SerialPort reads and sets the
+ * modem lines (TIOCMGET, TIOCMSET, TIOCMBIS, TIOCMBIC), which a pseudo-terminal refuses with
+ * ENOTTY; this library, loaded with LD_PRELOAD, lets those calls succeed so that a program can
+ * open, read and write the pseudo-terminal that stands in for the port.
+ *   gcc -shared -fPIC -o libptyioctl.so ptyioctl.c -ldl
+ */
+#define _GNU_SOURCE
+#include <dlfcn.h>
+#include <errno.h>
+#include <stdarg.h>
+#include <sys/ioctl.h>
+
+int ioctl(int fd, unsigned long request, ...)
+{
+    static int (*real_ioctl)(int, unsigned long, ...);
+    va_list args;
+    void *argument;
+    int result;
+
+    va_start(args, request);
+    argument = va_arg(args, void *);
+    va_end(args);
+    if (!real_ioctl)
+        real_ioctl = (int (*)(int, unsigned long, ...))dlsym(RTLD_NEXT, "ioctl");
+    result = real_ioctl(fd, request, argument);
+    if (result < 0 && errno == ENOTTY &&
+        (request == TIOCMGET || request == TIOCMSET || request == TIOCMBIS || request == TIOCMBIC)) {
+        if (request == TIOCMGET)
+            *(int *)argument = 0;
+        errno = 0;
+        return 0;
+    }
+    return result;
+}

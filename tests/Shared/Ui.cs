@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+
+// Every test runs its calls on the one Ui thread, against one device stand-in at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests.Shared
+{
+    /// <summary>
+    /// One thread with a WinForms message loop, on which every test runs its calls: the Modbus
+    /// wrappers' mutexes belong to the first thread that touches them, and WinForms wants one
+    /// thread. Message boxes that appear meanwhile are read and answered with the Return key,
+    /// as a user would; their texts are kept in Messages.
+    /// </summary>
+    public static class Ui
+    {
+        private static Control marshal;
+
+        /// <summary>Caption and text of each message box shown, in order.</summary>
+        public static readonly ConcurrentQueue<string> Messages = new ConcurrentQueue<string>();
+
+        /// <summary>Called for each other modal form that is open, on a timer tick; a test sets it
+        /// to fill in and close its dialog.</summary>
+        public static Action<Form> OnDialog;
+
+        private static Control Marshal
+        {
+            get
+            {
+                lock (Messages)
+                {
+                    if (marshal == null) marshal = Start();
+                    return marshal;
+                }
+            }
+        }
+
+        private static Control Start()
+        {
+            Control control = null;
+            var ready = new ManualResetEvent(false);
+            var thread = new Thread(() =>
+            {
+                control = new Control();
+                control.CreateControl();
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) => AnswerDialogs();
+                timer.Start();
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+            return control;
+        }
+
+        /// <summary>Runs function on the Ui thread; what it throws is thrown here.</summary>
+        public static T Run<T>(Func<T> function)
+        {
+            try
+            {
+                return (T)Marshal.Invoke(function);
+            }
+            catch (TargetInvocationException e)
+            {
+                Exception inner = e;
+                while (inner is TargetInvocationException) inner = inner.InnerException;
+                ExceptionDispatchInfo.Capture(inner).Throw();
+                throw;
+            }
+        }
+
+        public static void Run(Action action)
+        {
+            Run(() => { action(); return true; });
+        }
+
+        /// <summary>Empties Messages and returns what it held, joined by new lines.</summary>
+        public static string TakeMessages()
+        {
+            string all = "", message;
+            while (Messages.TryDequeue(out message)) all += message + "\n";
+            return all;
+        }
+
+        private static void AnswerDialogs()
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (!form.Modal || !form.Visible) continue;
+                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text == null)
+                {
+                    if (OnDialog != null) OnDialog(form);
+                    continue;
+                }
+                if (form.Tag != null) continue;
+                form.Tag = "answered";
+                Messages.Enqueue(form.Text + ": " + text.GetValue(form));
+                Process.Start("xdotool", "windowfocus --sync " + form.Handle + " key Return").WaitForExit();
+                return;
+            }
+        }
+    }
+}
