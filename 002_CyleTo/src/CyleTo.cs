@@ -205,7 +205,7 @@ namespace CyleTo
             // even parity), not the values just read from the device.
             if (cyletoValues.connectingParams.baudrate == 115200
                 && cyletoValues.connectingParams.stopbits == 1
-                && cyletoValues.connectingParams.parity == ModbusRTU.wsmbs.EvenParity)
+                && cyletoValues.connectingParams.parity == Modbus.RTU.ParityRTU.Even)
             {
                 cyletoValues.comValues.defaultConnection = true;
             }
@@ -238,7 +238,7 @@ namespace CyleTo
             // whatever serial settings were last set.
             if (cyletoValues.connectingParams.baudrate == 115200
                 && cyletoValues.connectingParams.stopbits == 1
-                && cyletoValues.connectingParams.parity == ModbusRTU.wsmbs.EvenParity)
+                && cyletoValues.connectingParams.parity == Modbus.RTU.ParityRTU.Even)
             {
                 cyletoValues.comValues.defaultConnection = true;
             }
@@ -263,7 +263,7 @@ namespace CyleTo
         {
             if (cyletoValues.connectingParams.baudrate == 115200
                 && cyletoValues.connectingParams.stopbits == 1
-                && cyletoValues.connectingParams.parity == ModbusRTU.wsmbs.EvenParity)
+                && cyletoValues.connectingParams.parity == Modbus.RTU.ParityRTU.Even)
             {
                 short[] swFormat = new short[2];
                 mbrtu.readInputRegisters(cyletoValues.comValues.unitId, 2, 2, ref swFormat);
@@ -288,7 +288,7 @@ namespace CyleTo
         {
             if (cyletoValues.connectingParams.baudrate == 115200
                 && cyletoValues.connectingParams.stopbits == 1
-                && cyletoValues.connectingParams.parity == ModbusRTU.wsmbs.EvenParity)
+                && cyletoValues.connectingParams.parity == Modbus.RTU.ParityRTU.Even)
             {
 
                 short[] swFormat = new short[2];

@@ -1,5 +1,7 @@
 using CyleTo.Properties;
+using Modbus.RTU;
 using System;
+using System.ComponentModel;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -12,6 +14,729 @@ namespace CyleTo
 {
     public partial class FrmMain : Form
     {
+        private String JMPASS_SERVICE = "<SERVICE_PASSWORD>";
+
+        private CyleTo cyleto;
+        private CyleToValues cyletoValues = new CyleToValues();
+
+        private ModbusRTU mbrtu;
+        private ModbusTCP mbtcp;
+
+        // Firmware-Image
+        private string fw_prefix = "";
+        private bool fw_ready = false;
+        private byte[] image;
+        private UInt32[] img_hdr;
+
+        private bool flagDemo = false;
+        private bool flagProduction = false;
+        private bool flagOnlyReadable = false;
+
+        private System.Windows.Forms.Timer timer;
+
+        public FrmMain()
+        {
+            InitializeComponent();
+
+            cyleto = new CyleTo();
+            mbrtu = new ModbusRTU();
+            mbtcp = new ModbusTCP();
+
+            // Messwerte in der Fertigung zyklisch lesen
+            timer = new System.Windows.Forms.Timer(components);
+            timer.Interval = 1000;
+            timer.Tick += new EventHandler(timer_Tick);
+        }
+
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            // The limits tab appears after reading an EON module, production and diagnostics
+            // after the unlock.
+            tabMain.TabPages.Remove(tabALVAVEL);
+            tabMain.TabPages.Remove(tabProduction);
+            tabMain.TabPages.Remove(tabDiag);
+
+            //serielle Schnittstellen im System suchen
+            foreach (string s in SerialPort.GetPortNames())
+                cbxComPort.Items.Add(s);
+
+            if (cbxComPort.Items.Count > 0)
+                cbxComPort.SelectedIndex = 0;
+
+            // Standardverbindung: 115200 Baud, Even, 1 Stopbit
+            cbxBaudrateCom.SelectedIndex = 5;
+            cbxParityCom.SelectedIndex = 1;
+            cbxStopbitsCom.SelectedIndex = 0;
+
+            modbusRTU_Click(sender, e);
+        }
+
+        private void modbusRTU_Click(object sender, EventArgs e)
+        {
+            if (ModbusTCP.connected)
+                btnStdConnect_Click(sender, e);
+
+            grpModbusTCP.Visible = false;
+            grpModbusRTU.Visible = true;
+            modbusRTU.Checked = true;
+            modbusTCP.Checked = false;
+
+            cyletoValues.comValues.unitId = Convert.ToByte(nudUnitId.Value);
+            cyleto.SetCyleToValues(cyletoValues);
+
+            btnStdConnect.Enabled = cbxComPort.Items.Count > 0;
+        }
+
+        private void modbusTCP_Click(object sender, EventArgs e)
+        {
+            if (ModbusRTU.connected)
+                btnStdConnect_Click(sender, e);
+
+            grpModbusRTU.Visible = false;
+            grpModbusTCP.Location = grpModbusRTU.Location;
+            grpModbusTCP.Visible = true;
+            modbusRTU.Checked = false;
+            modbusTCP.Checked = true;
+
+            cyletoValues.comValues.unitId = Convert.ToByte(nudUnitIdTcp.Value);
+            cyleto.SetCyleToValues(cyletoValues);
+
+            CheckStatusContent();
+        }
+
+        /// <summary>
+        /// Connects over the visible transport, or disconnects when connected. The serial settings
+        /// are kept in connectingParams, which getCom tests for the default connection.
+        /// </summary>
+        private void btnStdConnect_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (ModbusRTU.connected || ModbusTCP.connected)
+                {
+                    timer.Stop();
+                    if (ModbusRTU.connected)
+                        mbrtu.disconnect();
+                    if (ModbusTCP.connected)
+                        mbtcp.disconnect();
+
+                    btnStdConnect.Text = "verbinden";
+                    lblStatusConnection.Image = Resources.disconnected;
+                    lblStatusConnection.Text = "getrennt";
+                    btnReadConfig.Enabled = false;
+                    checkControlElements(false);
+                    btnSimuActivation.Enabled = false;
+                    btnSimuTest.Enabled = false;
+                    btnFwErase.Enabled = false;
+                    btnBrowseFw.Enabled = false;
+                    btnFlash.Enabled = false;
+                }
+                else if (grpModbusRTU.Visible)
+                {
+                    cyletoValues.connectingParams.baudrate = Convert.ToInt32(cbxBaudrateCom.SelectedItem);
+                    cyletoValues.connectingParams.stopbits = Convert.ToInt16(cbxStopbitsCom.SelectedIndex + 1);
+                    // The list holds None, Even, Odd: the parity is taken by its name.
+                    cyletoValues.connectingParams.parity = (ParityRTU)Enum.Parse(typeof(ParityRTU), Convert.ToString(cbxParityCom.SelectedItem));
+                    cyleto.SetCyleToValues(cyletoValues);
+
+                    if (!mbrtu.connect(Convert.ToString(cbxComPort.SelectedItem), cyletoValues.connectingParams.baudrate,
+                        cyletoValues.connectingParams.stopbits, cyletoValues.connectingParams.parity, 1000))
+                        return;
+
+                    btnStdConnect.Text = "trennen";
+                    lblStatusConnection.Image = Resources.connected;
+                    lblStatusConnection.Text = "verbunden: " + cbxComPort.Text;
+                    btnReadConfig.Enabled = true;
+                }
+                else if (grpModbusTCP.Visible)
+                {
+                    if (!mbtcp.connect(txtIpAddress.Text, Convert.ToInt32(txtPort.Text), 1000))
+                    {
+                        errorModbusConnection(ModbusTCP.wsmbs.GetLastErrorString());
+                        return;
+                    }
+
+                    btnStdConnect.Text = "trennen";
+                    lblStatusConnection.Image = Resources.connected;
+                    lblStatusConnection.Text = "verbunden: " + txtIpAddress.Text;
+                    btnReadConfig.Enabled = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                errorModbusConnection(ex.Message);
+            }
+        }
+
+        private void nudUnitIdTcp_ValueChanged(object sender, EventArgs e)
+        {
+            if (grpModbusTCP.Visible)
+            {
+                cyletoValues.comValues.unitId = Convert.ToByte(nudUnitIdTcp.Value);
+                cyleto.SetCyleToValues(cyletoValues);
+                checkControlElements(false);
+                btnSimuActivation.Enabled = false;
+                btnSimuTest.Enabled = false;
+            }
+        }
+
+        private void txtPort_TextChanged(object sender, EventArgs e)
+        {
+            CheckStatusContent();
+        }
+
+        private void txtIpAddress_TextChanged(object sender, EventArgs e)
+        {
+            CheckStatusContent();
+        }
+
+        /// <summary>
+        /// Connect is enabled only when both port and IP address are non-empty.
+        /// </summary>
+        private void CheckStatusContent()
+        {
+            if (txtPort.Text.Length > 0 && txtIpAddress.Text.Length > 0)
+                btnStdConnect.Enabled = true;
+            else
+                btnStdConnect.Enabled = false;
+        }
+
+        private void allowOnlyDigits(object sender, KeyPressEventArgs e)
+        {
+            if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar))
+                e.Handled = true;
+        }
+
+        private void errorModbusConnection(string additionalError)
+        {
+            if (additionalError.Length > 0)
+            {
+                additionalError = "\n\n" + additionalError;
+            }
+
+            MessageBox.Show("Keine Verbindung zum CyleTo über Modbus.\nÜberprüfen Sie die Slave-Adresse und die anderen Verbindungsparameter." + additionalError, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>
+        /// Enables the elements that need a module read before, or disables them.
+        /// </summary>
+        private void checkControlElements(bool enable)
+        {
+            btnWriteConfig.Enabled = enable;
+            btnParamJM.Enabled = enable;
+            btnParamIxnono.Enabled = enable;
+            btnParamALVAVEL.Enabled = enable;
+
+            // Parameter
+            btnParaRead.Enabled = enable;
+            btnParaWrite.Enabled = enable;
+            nudAvgTime.Enabled = enable;
+            btnSize2.Enabled = enable;
+            btnSize3.Enabled = enable;
+
+            // Kommunikation
+            btnComRead.Enabled = enable;
+            btnComWrite.Enabled = enable;
+
+            // Fertigung
+            btnParaReadProd.Enabled = enable;
+            btnParaWriteProd.Enabled = enable;
+            btn100A.Enabled = enable;
+            btn150A.Enabled = enable;
+            btn200A.Enabled = enable;
+            btn250A.Enabled = enable;
+            btn300A.Enabled = enable;
+            btn400A.Enabled = enable;
+            btn500A.Enabled = enable;
+            btn600A.Enabled = enable;
+            btnModbusJM.Enabled = enable;
+            btnModbusIxnono.Enabled = enable;
+            btnModbusALVAVEL.Enabled = enable;
+
+            // Diagnose
+            btnAddressArea.Enabled = enable;
+            btnDiagReboot.Enabled = enable;
+            btnResetAll.Enabled = enable;
+            btnResEnergy.Enabled = enable;
+            btnResActMinMax.Enabled = enable;
+            btnResAvgMinMax.Enabled = enable;
+        }
+
+        private void btnWriteConfig_Click(object sender, EventArgs e)
+        {
+            // As on the production tab: the ratios first, the communication settings after a
+            // pause.
+            Cursor.Current = Cursors.WaitCursor;
+            if (grpModbusRTU.Visible)
+            {
+                ParaWrite();
+                System.Threading.Thread.Sleep(3000);
+                ComWrite();
+            }
+            else if (grpModbusTCP.Visible)
+            {
+                ParaWriteTCP();
+                System.Threading.Thread.Sleep(3000);
+                ComWriteTCP();
+            }
+            Cursor.Current = Cursors.Default;
+        }
+
+        /// <summary>
+        /// Shows the first three measured values (voltages L1..L3) on the production tab. A failed
+        /// read stops the refresh.
+        /// </summary>
+        private void timer_Tick(object sender, EventArgs e)
+        {
+            try
+            {
+                float[] values = null;
+                if (grpModbusRTU.Visible)
+                    values = cyleto.GetProductionValues(ref mbrtu);
+                else if (grpModbusTCP.Visible)
+                    values = cyleto.GetProductionValues(ref mbtcp);
+                else
+                    return;
+
+                lblVolL1ValueProd.Text = values[0].ToString("0.0") + " V";
+                lblVolL2ValueProd.Text = values[1].ToString("0.0") + " V";
+                lblVolL3ValueProd.Text = values[2].ToString("0.0") + " V";
+            }
+            catch (Exception ex)
+            {
+                timer.Stop();
+                errorModbusConnection(ex.Message);
+            }
+        }
+
+        // Stromwandler L1-3 auf L1, L2 und L3 übertragen
+        private void cbxCurPriL13_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            cbxCurPriL1.Text = cbxCurPriL2.Text = cbxCurPriL3.Text = Convert.ToString(cbxCurPriL13.SelectedItem);
+        }
+
+        private void cbxCurPriL13_TextChanged(object sender, EventArgs e)
+        {
+            cbxCurPriL1.Text = cbxCurPriL2.Text = cbxCurPriL3.Text = cbxCurPriL13.Text;
+        }
+
+        private void cbxCurSecL13_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            cbxCurSecL1.SelectedIndex = cbxCurSecL2.SelectedIndex = cbxCurSecL3.SelectedIndex = cbxCurSecL13.SelectedIndex;
+        }
+
+        // Spannungswandler L1-3 auf L1, L2 und L3 übertragen
+        private void cbxVolPriL13_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            cbxVolPriL1.Text = cbxVolPriL2.Text = cbxVolPriL3.Text = Convert.ToString(cbxVolPriL13.SelectedItem);
+        }
+
+        private void cbxVolPriL13_TextChanged(object sender, EventArgs e)
+        {
+            cbxVolPriL1.Text = cbxVolPriL2.Text = cbxVolPriL3.Text = cbxVolPriL13.Text;
+        }
+
+        private void cbxVolSecL13_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            cbxVolSecL1.Text = cbxVolSecL2.Text = cbxVolSecL3.Text = Convert.ToString(cbxVolSecL13.SelectedItem);
+        }
+
+        private void cbxVolSecL13_TextChanged(object sender, EventArgs e)
+        {
+            cbxVolSecL1.Text = cbxVolSecL2.Text = cbxVolSecL3.Text = cbxVolSecL13.Text;
+        }
+
+        // Defaultwerte Stromwandler nach Baugröße
+        private void btnSize2_Click(object sender, EventArgs e)
+        {
+            cbxCurPriL13.Text = "250";
+            cbxCurSecL13.SelectedIndex = 0;
+        }
+
+        private void btnSize3_Click(object sender, EventArgs e)
+        {
+            cbxCurPriL13.Text = "600";
+            cbxCurSecL13.SelectedIndex = 0;
+        }
+
+        // Defaultwerte Stromwandler in der Fertigung
+        private void SetProdCurrent(string primary)
+        {
+            cbxCurPriL1Prod.Text = primary;
+            cbxCurPriL2Prod.Text = primary;
+            cbxCurPriL3Prod.Text = primary;
+            cbxCurSecL1Prod.SelectedIndex = 0;
+            cbxCurSecL2Prod.SelectedIndex = 0;
+            cbxCurSecL3Prod.SelectedIndex = 0;
+        }
+
+        private void btn100A_Click(object sender, EventArgs e)
+        {
+            SetProdCurrent("100");
+        }
+
+        private void btn150A_Click(object sender, EventArgs e)
+        {
+            SetProdCurrent("150");
+        }
+
+        private void btn200A_Click(object sender, EventArgs e)
+        {
+            SetProdCurrent("200");
+        }
+
+        private void btn250A_Click(object sender, EventArgs e)
+        {
+            SetProdCurrent("250");
+        }
+
+        private void btn300A_Click(object sender, EventArgs e)
+        {
+            SetProdCurrent("300");
+        }
+
+        private void btn400A_Click(object sender, EventArgs e)
+        {
+            SetProdCurrent("400");
+        }
+
+        private void btn500A_Click(object sender, EventArgs e)
+        {
+            SetProdCurrent("500");
+        }
+
+        private void btn600A_Click(object sender, EventArgs e)
+        {
+            SetProdCurrent("600");
+        }
+
+        /// <summary>
+        /// Selects a customer's Modbus settings on the production tab and on the communication
+        /// tab, from which ComWrite writes them. The values are list indices (register values):
+        /// baud rate, parity, stop bits, integer and float format, and the response delay in ms.
+        /// </summary>
+        private void SetProdModbus(string customer)
+        {
+            int[] preset;
+            switch (customer)
+            {
+                case "Ixnono":
+                    preset = new int[] { 3, 2, 1, 1, 1, 0 };
+                    break;
+                case "ALVAVEL":
+                    preset = new int[] { 2, 1, 2, 1, 1, 0 };
+                    break;
+                default:
+                    // JM: the module's defaults
+                    preset = new int[] { 0, 0, 0, 0, 0, 0 };
+                    break;
+            }
+
+            cbxProdBaudrate.SelectedIndex = cbxBaudrate.SelectedIndex = preset[0];
+            cbxProdParity.SelectedIndex = cbxParity.SelectedIndex = preset[1];
+            cbxProdStopbit.SelectedIndex = cbxStopbits.SelectedIndex = preset[2];
+            cbxProdIFormat.SelectedIndex = cbxIFormat.SelectedIndex = preset[3];
+            cbxProdFFormat.SelectedIndex = cbxFFormat.SelectedIndex = preset[4];
+            nudProdRspDly.Value = nudRspDly.Value = preset[5];
+        }
+
+        private void btnModbusJM_Click(object sender, EventArgs e)
+        {
+            SetProdModbus("JM");
+        }
+
+        private void btnModbusIxnono_Click(object sender, EventArgs e)
+        {
+            SetProdModbus("Ixnono");
+        }
+
+        private void btnModbusALVAVEL_Click(object sender, EventArgs e)
+        {
+            SetProdModbus("ALVAVEL");
+        }
+
+        // Kundeneinstellung wählen und die Konfiguration schreiben
+        private void btnParamJM_Click(object sender, EventArgs e)
+        {
+            SetProdModbus("JM");
+            btnWriteConfig_Click(sender, e);
+        }
+
+        private void btnParamIxnono_Click(object sender, EventArgs e)
+        {
+            SetProdModbus("Ixnono");
+            btnWriteConfig_Click(sender, e);
+        }
+
+        private void btnParamALVAVEL_Click(object sender, EventArgs e)
+        {
+            SetProdModbus("ALVAVEL");
+            btnWriteConfig_Click(sender, e);
+        }
+
+        private void btnReadLimits_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (grpModbusRTU.Visible)
+                    cyleto.GetLimits(ref mbrtu);
+                else if (grpModbusTCP.Visible)
+                    cyleto.GetLimits(ref mbtcp);
+                cyletoValues = cyleto.GetCyleToValues();
+
+                txtLimitU1high.Text = Convert.ToString(cyletoValues.limitValues.volHigh1);
+                txtLimitU1highDelay.Text = Convert.ToString(cyletoValues.limitValues.volHighDelay1);
+                txtLimitU2high.Text = Convert.ToString(cyletoValues.limitValues.volHigh2);
+                txtLimitU2highDelay.Text = Convert.ToString(cyletoValues.limitValues.volHighDelay2);
+                txtLimitU1low.Text = Convert.ToString(cyletoValues.limitValues.volLow1);
+                txtLimitU1lowDelay.Text = Convert.ToString(cyletoValues.limitValues.volLowDelay1);
+                txtLimitU2low.Text = Convert.ToString(cyletoValues.limitValues.volLow2);
+                txtLimitU2lowDelay.Text = Convert.ToString(cyletoValues.limitValues.volLowDelay2);
+                txtLimitI1high.Text = Convert.ToString(cyletoValues.limitValues.curHigh1);
+                txtLimitI1highDelay.Text = Convert.ToString(cyletoValues.limitValues.curHighDelay1);
+                txtLimitI2high.Text = Convert.ToString(cyletoValues.limitValues.curHigh2);
+                txtLimitI2highDelay.Text = Convert.ToString(cyletoValues.limitValues.curHighDelay2);
+                txtLimitTSync.Text = Convert.ToString(cyletoValues.limitValues.tsyncTimeout);
+                txtLimitMB.Text = Convert.ToString(cyletoValues.limitValues.mbTimeout);
+                txtLimitIntercom.Text = Convert.ToString(cyletoValues.limitValues.intercomCycle);
+            }
+            catch (Exception ex)
+            {
+                errorModbusConnection(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Text that is not a number, or lies outside 0..65535, throws in Convert.ToUInt16 and
+        /// nothing is sent. PutLimits stores the limits itself.
+        /// </summary>
+        private void btnWriteLimits_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                cyletoValues.limitValues.volHigh1 = Convert.ToUInt16(txtLimitU1high.Text);
+                cyletoValues.limitValues.volHighDelay1 = Convert.ToUInt16(txtLimitU1highDelay.Text);
+                cyletoValues.limitValues.volHigh2 = Convert.ToUInt16(txtLimitU2high.Text);
+                cyletoValues.limitValues.volHighDelay2 = Convert.ToUInt16(txtLimitU2highDelay.Text);
+                cyletoValues.limitValues.volLow1 = Convert.ToUInt16(txtLimitU1low.Text);
+                cyletoValues.limitValues.volLowDelay1 = Convert.ToUInt16(txtLimitU1lowDelay.Text);
+                cyletoValues.limitValues.volLow2 = Convert.ToUInt16(txtLimitU2low.Text);
+                cyletoValues.limitValues.volLowDelay2 = Convert.ToUInt16(txtLimitU2lowDelay.Text);
+                cyletoValues.limitValues.curHigh1 = Convert.ToUInt16(txtLimitI1high.Text);
+                cyletoValues.limitValues.curHighDelay1 = Convert.ToUInt16(txtLimitI1highDelay.Text);
+                cyletoValues.limitValues.curHigh2 = Convert.ToUInt16(txtLimitI2high.Text);
+                cyletoValues.limitValues.curHighDelay2 = Convert.ToUInt16(txtLimitI2highDelay.Text);
+                cyletoValues.limitValues.tsyncTimeout = Convert.ToUInt16(txtLimitTSync.Text);
+                cyletoValues.limitValues.mbTimeout = Convert.ToUInt16(txtLimitMB.Text);
+                cyletoValues.limitValues.intercomCycle = Convert.ToUInt16(txtLimitIntercom.Text);
+
+                cyleto.SetCyleToValues(cyletoValues);
+                if (grpModbusRTU.Visible)
+                    cyleto.PutLimits(ref mbrtu);
+                else if (grpModbusTCP.Visible)
+                    cyleto.PutLimits(ref mbtcp);
+
+                MessageBox.Show("Werte erfolgreich geschrieben.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                errorModbusConnection(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Write is enabled only when all twelve limit and delay fields are non-empty.
+        /// </summary>
+        private void Limits_TextChanged(object sender, EventArgs e)
+        {
+            btnWriteLimits.Enabled = txtLimitU1high.Text != "" &&
+                txtLimitU1highDelay.Text != "" &&
+                txtLimitU2high.Text != "" &&
+                txtLimitU2highDelay.Text != "" &&
+                txtLimitU1low.Text != "" &&
+                txtLimitU1lowDelay.Text != "" &&
+                txtLimitU2low.Text != "" &&
+                txtLimitU2lowDelay.Text != "" &&
+                txtLimitI1high.Text != "" &&
+                txtLimitI1highDelay.Text != "" &&
+                txtLimitI2high.Text != "" &&
+                txtLimitI2highDelay.Text != "";
+        }
+
+        private void cbxAddressArea_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            cyletoValues.comValues.addressArea = Convert.ToUInt16(cbxAddressArea.SelectedIndex);
+        }
+
+        private void btnAddressArea_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                cyleto.SetCyleToValues(cyletoValues);
+                if (grpModbusRTU.Visible)
+                    cyleto.putAdressArea(ref mbrtu);
+                else if (grpModbusTCP.Visible)
+                    cyleto.putAdressArea(ref mbtcp);
+
+                MessageBox.Show("Werte erfolgreich geschrieben.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                errorModbusConnection(ex.Message);
+            }
+        }
+
+        private void btnResEnergy_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (grpModbusRTU.Visible)
+                    cyleto.resetEnergy(ref mbrtu);
+                else if (grpModbusTCP.Visible)
+                    cyleto.resetEnergy(ref mbtcp);
+
+                MessageBox.Show("Energiewerte zurückgesetzt.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                errorModbusConnection(ex.Message);
+            }
+        }
+
+        private void btnResActMinMax_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (grpModbusRTU.Visible)
+                    cyleto.resetActMinMax(ref mbrtu);
+                else if (grpModbusTCP.Visible)
+                    cyleto.resetActMinMax(ref mbtcp);
+
+                MessageBox.Show("Aktualwerte Min/Max zurückgesetzt.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                errorModbusConnection(ex.Message);
+            }
+        }
+
+        private void btnResAvgMinMax_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (grpModbusRTU.Visible)
+                    cyleto.resetAvgMinMax(ref mbrtu);
+                else if (grpModbusTCP.Visible)
+                    cyleto.resetAvgMinMax(ref mbtcp);
+
+                MessageBox.Show("Mittelwerte Min/Max zurückgesetzt.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                errorModbusConnection(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Switches the simulation on or off and keeps it in the module.
+        /// </summary>
+        private void btnSimuActivation_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (grpModbusRTU.Visible)
+                    cyleto.demoModus(ref mbrtu, !flagDemo, true);
+                else if (grpModbusTCP.Visible)
+                    cyleto.demoModus(ref mbtcp, !flagDemo, true);
+
+                flagDemo = !flagDemo;
+                if (flagDemo)
+                    btnSimuActivation.Text = "Simulation deaktivieren";
+                else
+                    btnSimuActivation.Text = "Simulation aktivieren";
+            }
+            catch (Exception ex)
+            {
+                errorModbusConnection(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Reads the simulated values and lists them with their registers.
+        /// </summary>
+        private void btnSimuTest_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                CyleTo.DataSimulation dataSimulation = cyleto.getDataSimulation();
+                if (grpModbusRTU.Visible)
+                    cyleto.GetDemoValues(ref mbrtu, ref dataSimulation);
+                else if (grpModbusTCP.Visible)
+                    cyleto.GetDemoValues(ref mbtcp, ref dataSimulation);
+
+                string text = "";
+                for (int i = 0; i < dataSimulation.value.Length; i++)
+                {
+                    text += dataSimulation.register[i] + "  " + dataSimulation.designation[i] + ": "
+                        + dataSimulation.value[i].ToString("0.00") + " " + dataSimulation.unity[i] + "\n";
+                }
+                MessageBox.Show(text, "Modbus Test", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                errorModbusConnection(ex.Message);
+            }
+        }
+
+        private void ctMnuAdmin_Opening(object sender, CancelEventArgs e)
+        {
+            // Only while the diagnostics are hidden
+            e.Cancel = tabMain.TabPages.Contains(tabDiag);
+        }
+
+        private void mneItemAdmin_Click(object sender, EventArgs e)
+        {
+            // Diagnose-Seite mit Passwortabfrage zeigen
+            panelDiagOpt.Visible = false;
+            grpALVAVEL.Visible = false;
+            panelDiagPass.Visible = true;
+            if (!tabMain.TabPages.Contains(tabDiag))
+                tabMain.TabPages.Add(tabDiag);
+            tabMain.SelectedTab = tabDiag;
+        }
+
+        /// <summary>
+        /// The service password unlocks the diagnostics and the production mode: the production
+        /// tab with its measured values and the service buttons.
+        /// </summary>
+        private void btnDiagPass_Click(object sender, EventArgs e)
+        {
+            if (txtbxPass.Text != JMPASS_SERVICE)
+            {
+                txtbxPass.Text = "";
+                MessageBox.Show("Falsches Passwort.", "Diagnose", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            txtbxPass.Text = "";
+            panelDiagPass.Visible = false;
+            panelDiagOpt.Visible = true;
+            grpALVAVEL.Visible = true;
+
+            flagProduction = true;
+            if (!tabMain.TabPages.Contains(tabProduction))
+                tabMain.TabPages.Add(tabProduction);
+            grpDefault.Visible = true;
+            btnParaRead.Visible = true;
+            btnParaWrite.Visible = true;
+            btnComRead.Visible = true;
+            btnComWrite.Visible = true;
+            btnParaReadProd.Visible = true;
+            btnParamJM.Visible = true;
+            btnParamIxnono.Visible = true;
+            btnParamALVAVEL.Visible = true;
+        }
+
         private void btnReadConfig_Click(object sender, EventArgs e)
         {
             lblMBStatus.Text = "";
@@ -29,8 +754,8 @@ namespace CyleTo
                         ComRead();
 
                         // Hide EON tab until check is finished
-                        if (tabMain.TabPages.Contains(tabEON))
-                            tabMain.TabPages.Remove(tabEON);
+                        if (tabMain.TabPages.Contains(tabALVAVEL))
+                            tabMain.TabPages.Remove(tabALVAVEL);
 
                         // Read device info
                         cyleto.getSysInfo(ref mbrtu);
@@ -41,8 +766,8 @@ namespace CyleTo
                         cyleto.codeToProduct(cyletoValues.infos.productcode);
 
                         // EON tab
-                        if (cyletoValues.infos.productcode == 1351u && !tabMain.TabPages.Contains(tabEON))
-                            tabMain.TabPages.Add(tabEON);
+                        if (cyletoValues.infos.productcode == 1351u && !tabMain.TabPages.Contains(tabALVAVEL))
+                            tabMain.TabPages.Add(tabALVAVEL);
 
                         // This second fetch comes after codeToProduct, so product_string and
                         // product_prefix are read from the updated values.
@@ -186,8 +911,8 @@ namespace CyleTo
                         ComReadTCP();
 
                         // Hide EON tab until check is finished
-                        if (tabMain.TabPages.Contains(tabEON))
-                            tabMain.TabPages.Remove(tabEON);
+                        if (tabMain.TabPages.Contains(tabALVAVEL))
+                            tabMain.TabPages.Remove(tabALVAVEL);
 
                         // Read device info
                         cyleto.getSysInfo(ref mbtcp);
@@ -195,8 +920,8 @@ namespace CyleTo
                         cyleto.codeToProduct(cyletoValues.infos.productcode);
 
                         // EON tab
-                        if (cyletoValues.infos.productcode == 1351u && !tabMain.TabPages.Contains(tabEON))
-                            tabMain.TabPages.Add(tabEON);
+                        if (cyletoValues.infos.productcode == 1351u && !tabMain.TabPages.Contains(tabALVAVEL))
+                            tabMain.TabPages.Add(tabALVAVEL);
 
                         cyletoValues = cyleto.GetCyleToValues();
 
@@ -874,7 +1599,7 @@ namespace CyleTo
             }
         }
 
-        private void btnResetAllEON_Click(object sender, EventArgs e)
+        private void btnResetAllALVAVEL_Click(object sender, EventArgs e)
         {
             try
             {
