@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -95,26 +94,11 @@ namespace CyleTo.Tests
             return Click("btnDiagPass");
         }
 
-        /// <summary>Chooses file in the file dialog that the click opens, typing its name.</summary>
+        /// <summary>Chooses file in the file dialog that the click opens.</summary>
         public string ClickAndChoose(string control, string file)
         {
-            bool typed = false;
-            // The dialog's form is kept for the next time, so it is typed into once per click.
-            Ui.OnDialog = form =>
-            {
-                if (typed) return;
-                typed = true;
-                Process.Start("xdotool", "windowfocus --sync " + form.Handle + " type --delay 5 " + file).WaitForExit();
-                Process.Start("xdotool", "key Return").WaitForExit();
-            };
-            try
-            {
-                return Click(control);
-            }
-            finally
-            {
-                Ui.OnDialog = null;
-            }
+            Ui.AnswerFileDialog(file, Get<FileDialog>("ofdFwImage"));
+            return Click(control);
         }
 
         public void Dispose()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -90,9 +91,40 @@ namespace Tests.Shared
             return all;
         }
 
+        /// <summary>
+        /// Answers the next file dialog (Mono's own): dialogs open in path's folder (Mono's default,
+        /// ~/Desktop, does not exist here and then nothing can be chosen), and once one has been
+        /// open for a tick, path is put in its file name box and its open or save button clicked.
+        /// </summary>
+        public static void AnswerFileDialog(string path, params FileDialog[] dialogs)
+        {
+            Run(() => { foreach (FileDialog dialog in dialogs) dialog.InitialDirectory = System.IO.Path.GetDirectoryName(path); });
+            int ticks = 0;
+            OnDialog = form =>
+            {
+                FileDialog dialog = Field(form, "owner") as FileDialog;
+                if (dialog == null || ++ticks != 2) return;
+                OnDialog = null;
+                ((ComboBox)Field(dialog, "fileNameComboBox")).Text = path;
+                form.BeginInvoke((Action)((Button)Field(dialog, "openSaveButton")).PerformClick);
+            };
+        }
+
+        /// <summary>The value of a field of owner's class or of a base class, or null.</summary>
+        public static object Field(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+                if (field != null) return field.GetValue(owner);
+            }
+            return null;
+        }
+
         private static void AnswerDialogs()
         {
-            foreach (Form form in Application.OpenForms)
+            // A copy: OnDialog may close the form it is given.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
                 if (!form.Modal || !form.Visible) continue;
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -86,13 +86,13 @@ namespace PeldaTia
             this.cbxFormat = new System.Windows.Forms.ComboBox();
             this.modA = new System.Windows.Forms.TabPage();
             this.panelModA = new System.Windows.Forms.Panel();
-            this.ucModuleA = new PeldaTia.UCModule();
+            this.ucModuleA = new global::PeldaTia.UCModule();
             this.modB = new System.Windows.Forms.TabPage();
             this.panelModB = new System.Windows.Forms.Panel();
-            this.ucModuleB = new PeldaTia.UCModule();
+            this.ucModuleB = new global::PeldaTia.UCModule();
             this.modC = new System.Windows.Forms.TabPage();
             this.panelModC = new System.Windows.Forms.Panel();
-            this.ucModuleC = new PeldaTia.UCModule();
+            this.ucModuleC = new global::PeldaTia.UCModule();
             this.tabDiag = new System.Windows.Forms.TabPage();
             this.grpModS = new System.Windows.Forms.GroupBox();
             this.btnResetDefS = new System.Windows.Forms.Button();
@@ -403,6 +403,7 @@ namespace PeldaTia
             this.btnDiagPass.TabIndex = 1;
             this.btnDiagPass.Text = "Diagnose freischalten...";
             this.btnDiagPass.UseVisualStyleBackColor = true;
+            this.btnDiagPass.Click += new System.EventHandler(this.btnDiagPass_Click);
             // 
             // txtbxPass
             // 
@@ -2363,6 +2364,7 @@ namespace PeldaTia
             this.Controls.Add(this.tabMain);
             this.Controls.Add(this.statusStripBottom);
             this.Controls.Add(this.grpModRTU);
+            this.Controls.Add(this.panelDiagPass);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;

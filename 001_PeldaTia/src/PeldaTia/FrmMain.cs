@@ -5,6 +5,7 @@ using System.IO.Ports;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
+using CyleTo;
 
 namespace PeldaTia
 {
@@ -385,7 +386,7 @@ namespace PeldaTia
                     // parity index is passed unchanged. The list orders must match those codes.
                     // The last argument, 1000, is the timeout.
                     if (!mbrtu.connect(Convert.ToString(cbxComPort.SelectedItem), Convert.ToInt32(cbxModRTUBaud.SelectedItem),
-                        Convert.ToInt16(cbxModRTUStop.SelectedIndex + 1), Convert.ToInt16(cbxModRTUPar.SelectedIndex), 1000))
+                        Convert.ToInt16(cbxModRTUStop.SelectedIndex + 1), (Modbus.RTU.ParityRTU)cbxModRTUPar.SelectedIndex, 1000))
                         return;
 
                     btnStdConnect.Text = "trennen";
@@ -597,10 +598,10 @@ namespace PeldaTia
                         // IndexOf returns -1 for a baud rate that is not in the list, and -1
                         // clears the selection instead of throwing.
                         cbxBaudrate.SelectedIndex = cbxBaudrate.Items.IndexOf(Convert.ToString(peldatiaValues.setupValues.baudrate));
-                        cbxParity.SelectedIndex = peldatiaValues.setupValues.parity;
+                        cbxParity.SelectedIndex = (int)peldatiaValues.setupValues.parity;
                         // The stop bits and format are stored starting at 1, so the device value 1
                         // maps to index 0. A value of 0 gives -1, which clears the selection.
-                        cbxStopbits.SelectedIndex = peldatiaValues.setupValues.stopbits - 1;
+                        cbxStopbits.SelectedIndex = (int)peldatiaValues.setupValues.stopbits - 1;
                         cbxFormat.SelectedIndex = peldatiaValues.setupValues.format - 1;
                         // Only modes 0 and 7 are mapped. Any other mode keeps the previous
                         // selection.
@@ -742,8 +743,8 @@ namespace PeldaTia
 
                         nudAddress.Value = peldatiaValues.setupValues.unitId;
                         cbxBaudrate.SelectedIndex = cbxBaudrate.Items.IndexOf(Convert.ToString(peldatiaValues.setupValues.baudrate));
-                        cbxParity.SelectedIndex = peldatiaValues.setupValues.parity;
-                        cbxStopbits.SelectedIndex = peldatiaValues.setupValues.stopbits - 1;
+                        cbxParity.SelectedIndex = (int)peldatiaValues.setupValues.parity;
+                        cbxStopbits.SelectedIndex = (int)peldatiaValues.setupValues.stopbits - 1;
                         cbxFormat.SelectedIndex = peldatiaValues.setupValues.format - 1;
                         switch (peldatiaValues.setupValues.mode)
                         {
@@ -833,6 +834,100 @@ namespace PeldaTia
                 MessageBox.Show("Werte erfolgreich geschrieben.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch(Exception ex)
+            {
+                errorModbusConnection(ex.Message);
+                return;
+            }
+        }
+
+        private void ModuleBBtnRead_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (grpModRTU.Visible)
+                    peldatia.GetModuleDataB(ref mbrtu);
+                else if (grpModTCP.Visible)
+                    peldatia.GetModuleDataB(ref mbtcp);
+
+                peldatiaValues = peldatia.GetPeldaTiaValues();
+                ReadModuleValues(ucModuleB, peldatiaValues.moduleB);
+                EnableTabModule(ucModuleB, true);
+                ucModuleB.btnWrite.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                errorModbusConnection(ex.Message);
+                return;
+            }
+        }
+
+        private void ModuleBBtnWrite_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                WriteModuleValues(ucModuleB, ref peldatiaValues.moduleB);
+                peldatia.SetPeldaTiaValues(peldatiaValues);
+                if (grpModRTU.Visible)
+                {
+                    peldatia.SetModuleDataB(ref mbrtu);
+                    peldatia.StoreSettingsNVM(ref mbrtu);
+                }
+                else if (grpModTCP.Visible)
+                {
+                    peldatia.SetModuleDataB(ref mbtcp);
+                    peldatia.StoreSettingsNVM(ref mbtcp);
+                }
+
+                MessageBox.Show("Werte erfolgreich geschrieben.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                errorModbusConnection(ex.Message);
+                return;
+            }
+        }
+
+        private void ModuleCBtnRead_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (grpModRTU.Visible)
+                    peldatia.GetModuleDataC(ref mbrtu);
+                else if (grpModTCP.Visible)
+                    peldatia.GetModuleDataC(ref mbtcp);
+
+                peldatiaValues = peldatia.GetPeldaTiaValues();
+                ReadModuleValues(ucModuleC, peldatiaValues.moduleC);
+                EnableTabModule(ucModuleC, true);
+                ucModuleC.btnWrite.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                errorModbusConnection(ex.Message);
+                return;
+            }
+        }
+
+        private void ModuleCBtnWrite_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                WriteModuleValues(ucModuleC, ref peldatiaValues.moduleC);
+                peldatia.SetPeldaTiaValues(peldatiaValues);
+                if (grpModRTU.Visible)
+                {
+                    peldatia.SetModuleDataC(ref mbrtu);
+                    peldatia.StoreSettingsNVM(ref mbrtu);
+                }
+                else if (grpModTCP.Visible)
+                {
+                    peldatia.SetModuleDataC(ref mbtcp);
+                    peldatia.StoreSettingsNVM(ref mbtcp);
+                }
+
+                MessageBox.Show("Werte erfolgreich geschrieben.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
             {
                 errorModbusConnection(ex.Message);
                 return;

@@ -6,7 +6,7 @@ namespace PeldaTia
     /// Every setting is kept as text with no type or range check; in a default Device all fields
     /// are null.
     /// </summary>
-    struct Device
+    public struct Device
     {
         public string SYSTEM_OPMODE;
         public string SYSTEM_NAME;
@@ -56,7 +56,7 @@ namespace PeldaTia
     /// Current fields cover channels 1 to 4, voltage limits only 1 to 3. In a default Module all
     /// fields are null.
     /// </summary>
-    struct Module
+    public struct Module
     {
         public string MODULE_NAME;
         public string MODULE_OPMODE;

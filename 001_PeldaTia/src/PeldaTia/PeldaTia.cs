@@ -1,4 +1,5 @@
 using System;
+using CyleTo;
 
 namespace PeldaTia
 {
@@ -169,7 +170,7 @@ namespace PeldaTia
                 peldatiaValues.infos.deviceTime = UnixTimeStampToDateTime(unixTime);
 
                 /* read firmware, is it EON503 or PL503 */
-                UInt16[] hlpFirmware = new UInt16[1];
+                Int16[] hlpFirmware = new Int16[1];
                 
                 // Any exception in this try block, including this single firmware read, lands in
                 // the holding-register fallback below.
@@ -185,7 +186,8 @@ namespace PeldaTia
                 {
                     // In this path the six registers land in SysInfo_Registers, and the module
                     // layout is forced to A only.
-                    mb.readHoldingRegisters(peldatiaValues.setupValues.unitId, HR_SYSINFO, Convert.ToUInt16(SysInfo_Registers.GetLength(0)), ref SysInfo_Registers);
+                    UInt16[] hlpSysInfo = (UInt16[])(object)SysInfo_Registers;
+                    mb.readHoldingRegisters(peldatiaValues.setupValues.unitId, HR_SYSINFO, Convert.ToUInt16(SysInfo_Registers.GetLength(0)), ref hlpSysInfo);
                     peldatiaValues.infos.deviceModABC = false;
                     isEON = true;
                 }
@@ -780,7 +782,7 @@ namespace PeldaTia
                 peldatiaValues.infos.deviceTime = UnixTimeStampToDateTime(unixTime);
 
                 /* read firmware, is it EON503 or PL503 */
-                UInt16[] hlpFirmware = new UInt16[1];
+                Int16[] hlpFirmware = new Int16[1];
                 
                 mb.readInputRegisters(peldatiaValues.setupValues.unitId, HR_FIRMWARE, 1, ref hlpFirmware);
                 peldatiaValues.infos.firmware = Convert.ToUInt16(hlpFirmware[0]);
@@ -791,7 +793,8 @@ namespace PeldaTia
                 /* read sysinfo as holding registers if connected with EON502 */
                 try
                 {
-                    mb.readHoldingRegisters(peldatiaValues.setupValues.unitId, HR_SYSINFO, Convert.ToUInt16(SysInfo_Registers.GetLength(0)), ref SysInfo_Registers);
+                    UInt16[] hlpSysInfo = (UInt16[])(object)SysInfo_Registers;
+                    mb.readHoldingRegisters(peldatiaValues.setupValues.unitId, HR_SYSINFO, Convert.ToUInt16(SysInfo_Registers.GetLength(0)), ref hlpSysInfo);
                     peldatiaValues.infos.deviceModABC = false;
                     isEON = true;
                 }
@@ -1218,7 +1221,7 @@ namespace PeldaTia
             }
             else
             {
-                mb.write_mb_hreg_32(peldatiaValues.setupValues.unitId, hr, 0);                
+                mb.write_mb_hreg(peldatiaValues.setupValues.unitId, hr, 0);                
             }           
         }
         /// <summary>
@@ -1282,7 +1285,7 @@ namespace PeldaTia
             }
             else
             {
-                mb.write_mb_hreg_32(peldatiaValues.setupValues.unitId, hr, 0);
+                mb.write_mb_hreg(peldatiaValues.setupValues.unitId, hr, 0);
             }
         }
         /// <summary>
@@ -1373,7 +1376,7 @@ namespace PeldaTia
             for (int i = 0; i < demoValues.Length; i = i + 2)
             {
                 dataSimulation.value[i / 2] = ByteSwapToFloat(demoValues, i, peldatiaValues.setupValues.format);
-                dataSimulation.register[i / 2] = Convert.ToString(HR_ACT_VALUES_A + i);
+                dataSimulation.register[i / 2] = Convert.ToString((module.ToUpper() == "B" ? HR_ACT_VALUES_B : module.ToUpper() == "C" ? HR_ACT_VALUES_C : HR_ACT_VALUES_A) + i);
             }
 
         }
@@ -1410,7 +1413,7 @@ namespace PeldaTia
             for (int i = 0; i < demoValues.Length; i = i + 2)
             {
                 dataSimulation.value[i / 2] = ByteSwapToFloat(demoValues, i, peldatiaValues.setupValues.format);
-                dataSimulation.register[i / 2] = Convert.ToString(HR_ACT_VALUES_A + i);
+                dataSimulation.register[i / 2] = Convert.ToString((module.ToUpper() == "B" ? HR_ACT_VALUES_B : module.ToUpper() == "C" ? HR_ACT_VALUES_C : HR_ACT_VALUES_A) + i);
             }
 
 
