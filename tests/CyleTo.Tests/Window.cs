@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Modbus.TCP;
@@ -25,7 +24,7 @@ namespace CyleTo.Tests
 
         public T Get<T>(string field)
         {
-            return (T)typeof(FrmMain).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            return (T)Ui.Field(Form, field);
         }
 
         public string Text(string control)
@@ -65,9 +64,7 @@ namespace CyleTo.Tests
                     ((ToolStripItem)item).PerformClick();
                     return;
                 }
-                for (Control parent = ((Control)item).Parent; parent != null; parent = parent.Parent)
-                    if (parent is TabPage) Get<TabControl>("tabMain").SelectedTab = (TabPage)parent;
-                ((Button)item).PerformClick();
+                Ui.PressOnItsTab((Button)item);
             });
             return Ui.TakeMessages();
         }

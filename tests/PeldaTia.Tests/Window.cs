@@ -26,15 +26,7 @@ namespace PeldaTia.Tests
 
         public void Click(Button button)
         {
-            Ui.Run(() =>
-            {
-                for (Control parent = button.Parent; parent != null; parent = parent.Parent)
-                {
-                    TabPage page = parent as TabPage;
-                    if (page != null) ((TabControl)page.Parent).SelectedTab = page;
-                }
-                button.PerformClick();
-            });
+            Ui.Run(() => Ui.PressOnItsTab(button));
         }
 
         public void Click(string button)

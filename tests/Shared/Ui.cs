@@ -110,6 +110,18 @@ namespace Tests.Shared
             };
         }
 
+        /// <summary>Selects the tab pages that hold button, as a user would, then clicks it. Runs on
+        /// the Ui thread.</summary>
+        public static void PressOnItsTab(Button button)
+        {
+            for (Control parent = button.Parent; parent != null; parent = parent.Parent)
+            {
+                TabPage page = parent as TabPage;
+                if (page != null) ((TabControl)page.Parent).SelectedTab = page;
+            }
+            button.PerformClick();
+        }
+
         /// <summary>The value of a field of owner's class or of a base class, or null.</summary>
         public static object Field(object owner, string name)
         {
