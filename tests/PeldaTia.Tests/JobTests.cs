@@ -22,11 +22,6 @@ namespace PeldaTia.Tests
             device.Dispose();
         }
 
-        private string[] Tabs()
-        {
-            return Ui.Run(() => window.Get<TabControl>("tabMain").TabPages.Cast<TabPage>().Select(page => page.Text).ToArray());
-        }
-
         private void ConnectTcpAndRead()
         {
             window.ConnectTcp(device);
@@ -53,7 +48,7 @@ namespace PeldaTia.Tests
                 Assert.NotNull(window.Get<ToolStripStatusLabel>("lblStatusConnection").Image);
                 Assert.Contains(device.PortName, window.Get<ComboBox>("cbxComPort").Items.Cast<string>());
             });
-            Assert.Equal(new[] { "Gerät", "Modul A" }, Tabs());
+            Assert.Equal(new[] { "Gerät", "Modul A" }, window.Tabs());
         }
 
         [Fact]
@@ -72,7 +67,7 @@ namespace PeldaTia.Tests
                 Assert.True(window.Get<GroupBox>("grpConnect").Visible);
                 Assert.False(window.Get<TextBox>("txtMainDevName").Enabled);
             });
-            Assert.Equal(new[] { "Gerät" }, Tabs());
+            Assert.Equal(new[] { "Gerät" }, window.Tabs());
 
             window.Choose("rdbtnModRTU");
             Ui.Run(() =>
@@ -89,7 +84,7 @@ namespace PeldaTia.Tests
                 Assert.False(window.Get<GroupBox>("grpModRTU").Visible || window.Get<GroupBox>("grpConnect").Visible);
                 Assert.True(window.Get<TextBox>("txtMainDevName").Enabled);
             });
-            Assert.Equal(new[] { "Gerät", "Modul A" }, Tabs());
+            Assert.Equal(new[] { "Gerät", "Modul A" }, window.Tabs());
         }
 
         [Fact]
@@ -119,7 +114,7 @@ namespace PeldaTia.Tests
 
             window.Click("btnStdConnect");
             Assert.Equal("verbinden", window.Text("btnStdConnect"));
-            Assert.Equal(new[] { "Gerät" }, Tabs());
+            Assert.Equal(new[] { "Gerät" }, window.Tabs());
         }
 
         [Fact]
@@ -141,7 +136,7 @@ namespace PeldaTia.Tests
                 Assert.Equal(5, window.Get<NumericUpDown>("nudDelay").Value);
                 Assert.True(window.Get<Button>("btnWriteModValues").Enabled);
             });
-            Assert.Equal(new[] { "Gerät", "Modul A", "Modul B", "Modul C" }, Tabs());
+            Assert.Equal(new[] { "Gerät", "Modul A", "Modul B", "Modul C" }, window.Tabs());
         }
 
         [Fact]
@@ -168,9 +163,9 @@ namespace PeldaTia.Tests
         public void TheDeviceTypeShowsModulesBAndCForTwelveChannels()
         {
             Ui.Run(() => window.Get<ComboBox>("cbxMainDevTyp").SelectedIndex = 3);
-            Assert.Equal(new[] { "Gerät", "Modul A", "Modul B", "Modul C" }, Tabs());
+            Assert.Equal(new[] { "Gerät", "Modul A", "Modul B", "Modul C" }, window.Tabs());
             Ui.Run(() => window.Get<ComboBox>("cbxMainDevTyp").SelectedIndex = 2);
-            Assert.Equal(new[] { "Gerät", "Modul A" }, Tabs());
+            Assert.Equal(new[] { "Gerät", "Modul A" }, window.Tabs());
         }
 
         [Fact]
@@ -386,11 +381,11 @@ namespace PeldaTia.Tests
             window.SetText("txtbxPass", "falsch");
             window.Click("btnDiagPass");
             Assert.Equal("Fehler: Passwort falsch.\n", Ui.TakeMessages());
-            Assert.DoesNotContain("Diagnose", Tabs());
+            Assert.DoesNotContain("Diagnose", window.Tabs());
 
             window.SetText("txtbxPass", window.Get<string>("JMPASS_USER"));
             window.Click("btnDiagPass");
-            Assert.Equal("Diagnose", Tabs().Last());
+            Assert.Equal("Diagnose", window.Tabs().Last());
             Assert.False(Ui.Run(() => window.Get<Panel>("panelDiagPass").Visible));
             window.Call("ctMnuAdmin_Opening", window.Get<ContextMenuStrip>("ctMnuAdmin"), opening);
             Assert.True(opening.Cancel);

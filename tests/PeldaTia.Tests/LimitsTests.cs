@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using Tests.Shared;
 using Xunit;
@@ -26,7 +25,7 @@ namespace PeldaTia.Tests
         {
             window.ConnectRtu(device);
             window.Click("btnReadModValues");
-            Assert.Equal(new[] { "Grenzwerte" }, Ui.Run(() => window.Get<TabControl>("tabMain").TabPages.Cast<TabPage>().Select(page => page.Text).ToArray()));
+            Assert.Equal(new[] { "Grenzwerte" }, window.Tabs());
 
             window.Click("btnReadLimits");
             Assert.Equal("250", window.Text("txtLimitU1high"));

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Tests.Shared;
@@ -42,6 +43,12 @@ namespace PeldaTia.Tests
         public string Text(string control)
         {
             return Ui.Run(() => Get<Control>(control).Text);
+        }
+
+        /// <summary>The titles of the window's tabs, in order.</summary>
+        public string[] Tabs()
+        {
+            return Ui.Run(() => Get<TabControl>("tabMain").TabPages.Cast<TabPage>().Select(page => page.Text).ToArray());
         }
 
         public void Choose(string radioButton)
