@@ -568,73 +568,45 @@ namespace CyleTo
             cyletoValues.comValues.addressArea = Convert.ToUInt16(cbxAddressArea.SelectedIndex);
         }
 
-        private void btnAddressArea_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Sends a command over the visible transport and confirms it with the text done.
+        /// </summary>
+        private void SendToDevice(Action rtu, Action tcp, string done)
         {
             try
             {
-                cyleto.SetCyleToValues(cyletoValues);
                 if (grpModbusRTU.Visible)
-                    cyleto.putAdressArea(ref mbrtu);
+                    rtu();
                 else if (grpModbusTCP.Visible)
-                    cyleto.putAdressArea(ref mbtcp);
+                    tcp();
 
-                MessageBox.Show("Werte erfolgreich geschrieben.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(done, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
             {
                 errorModbusConnection(ex.Message);
             }
+        }
+
+        private void btnAddressArea_Click(object sender, EventArgs e)
+        {
+            cyleto.SetCyleToValues(cyletoValues);
+            SendToDevice(() => cyleto.putAdressArea(ref mbrtu), () => cyleto.putAdressArea(ref mbtcp), "Werte erfolgreich geschrieben.");
         }
 
         private void btnResEnergy_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModbusRTU.Visible)
-                    cyleto.resetEnergy(ref mbrtu);
-                else if (grpModbusTCP.Visible)
-                    cyleto.resetEnergy(ref mbtcp);
-
-                MessageBox.Show("Energiewerte zurückgesetzt.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            SendToDevice(() => cyleto.resetEnergy(ref mbrtu), () => cyleto.resetEnergy(ref mbtcp), "Energiewerte zurückgesetzt.");
         }
 
         private void btnResActMinMax_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModbusRTU.Visible)
-                    cyleto.resetActMinMax(ref mbrtu);
-                else if (grpModbusTCP.Visible)
-                    cyleto.resetActMinMax(ref mbtcp);
-
-                MessageBox.Show("Aktualwerte Min/Max zurückgesetzt.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            SendToDevice(() => cyleto.resetActMinMax(ref mbrtu), () => cyleto.resetActMinMax(ref mbtcp), "Aktualwerte Min/Max zurückgesetzt.");
         }
 
         private void btnResAvgMinMax_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModbusRTU.Visible)
-                    cyleto.resetAvgMinMax(ref mbrtu);
-                else if (grpModbusTCP.Visible)
-                    cyleto.resetAvgMinMax(ref mbtcp);
-
-                MessageBox.Show("Mittelwerte Min/Max zurückgesetzt.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            SendToDevice(() => cyleto.resetAvgMinMax(ref mbrtu), () => cyleto.resetAvgMinMax(ref mbtcp), "Mittelwerte Min/Max zurückgesetzt.");
         }
 
         /// <summary>

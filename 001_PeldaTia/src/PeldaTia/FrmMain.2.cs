@@ -847,204 +847,88 @@ namespace PeldaTia
             }
         }
 
-
         /// <summary>
         /// The diagnostics resets and factory defaults send one command each over the visible
         /// transport; modules are numbered 1 to 3 as in PeldaTia.
         /// </summary>
-        private void btnResEnergyA_Click(object sender, EventArgs e)
+        private void SendToDevice(Action rtu, Action tcp)
         {
             try
             {
                 if (grpModRTU.Visible)
-                    peldatia.ResetEnergyCounter(ref mbrtu, 1);
+                    rtu();
                 else if (grpModTCP.Visible)
-                    peldatia.ResetEnergyCounter(ref mbtcp, 1);
+                    tcp();
             }
             catch (Exception ex)
             {
                 errorModbusConnection(ex.Message);
             }
+        }
+
+        private void btnResEnergyA_Click(object sender, EventArgs e)
+        {
+            SendToDevice(() => peldatia.ResetEnergyCounter(ref mbrtu, 1), () => peldatia.ResetEnergyCounter(ref mbtcp, 1));
         }
 
         private void btnResEnergyB_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModRTU.Visible)
-                    peldatia.ResetEnergyCounter(ref mbrtu, 2);
-                else if (grpModTCP.Visible)
-                    peldatia.ResetEnergyCounter(ref mbtcp, 2);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            SendToDevice(() => peldatia.ResetEnergyCounter(ref mbrtu, 2), () => peldatia.ResetEnergyCounter(ref mbtcp, 2));
         }
 
         private void btnResEnergyC_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModRTU.Visible)
-                    peldatia.ResetEnergyCounter(ref mbrtu, 3);
-                else if (grpModTCP.Visible)
-                    peldatia.ResetEnergyCounter(ref mbtcp, 3);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            SendToDevice(() => peldatia.ResetEnergyCounter(ref mbrtu, 3), () => peldatia.ResetEnergyCounter(ref mbtcp, 3));
         }
 
         private void btnResLimitA_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModRTU.Visible)
-                    peldatia.ResetLimitStatus(ref mbrtu, 1);
-                else if (grpModTCP.Visible)
-                    peldatia.ResetLimitStatus(ref mbtcp, 1);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            SendToDevice(() => peldatia.ResetLimitStatus(ref mbrtu, 1), () => peldatia.ResetLimitStatus(ref mbtcp, 1));
         }
 
         private void btnResLimitB_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModRTU.Visible)
-                    peldatia.ResetLimitStatus(ref mbrtu, 2);
-                else if (grpModTCP.Visible)
-                    peldatia.ResetLimitStatus(ref mbtcp, 2);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            SendToDevice(() => peldatia.ResetLimitStatus(ref mbrtu, 2), () => peldatia.ResetLimitStatus(ref mbtcp, 2));
         }
 
         private void btnResLimitC_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModRTU.Visible)
-                    peldatia.ResetLimitStatus(ref mbrtu, 3);
-                else if (grpModTCP.Visible)
-                    peldatia.ResetLimitStatus(ref mbtcp, 3);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            SendToDevice(() => peldatia.ResetLimitStatus(ref mbrtu, 3), () => peldatia.ResetLimitStatus(ref mbtcp, 3));
         }
 
         private void btnResMinMaxA_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModRTU.Visible)
-                    peldatia.ResetMinMax(ref mbrtu, 1);
-                else if (grpModTCP.Visible)
-                    peldatia.ResetMinMax(ref mbtcp, 1);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            SendToDevice(() => peldatia.ResetMinMax(ref mbrtu, 1), () => peldatia.ResetMinMax(ref mbtcp, 1));
         }
 
         private void btnResMinMaxB_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModRTU.Visible)
-                    peldatia.ResetMinMax(ref mbrtu, 2);
-                else if (grpModTCP.Visible)
-                    peldatia.ResetMinMax(ref mbtcp, 2);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            SendToDevice(() => peldatia.ResetMinMax(ref mbrtu, 2), () => peldatia.ResetMinMax(ref mbtcp, 2));
         }
 
         private void btnResMinMaxC_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModRTU.Visible)
-                    peldatia.ResetMinMax(ref mbrtu, 3);
-                else if (grpModTCP.Visible)
-                    peldatia.ResetMinMax(ref mbtcp, 3);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            SendToDevice(() => peldatia.ResetMinMax(ref mbrtu, 3), () => peldatia.ResetMinMax(ref mbtcp, 3));
         }
 
         private void btnResetDefA_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModRTU.Visible)
-                    peldatia.SetDefModA(ref mbrtu);
-                else if (grpModTCP.Visible)
-                    peldatia.SetDefModA(ref mbtcp);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            SendToDevice(() => peldatia.SetDefModA(ref mbrtu), () => peldatia.SetDefModA(ref mbtcp));
         }
 
         private void btnResetDefB_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModRTU.Visible)
-                    peldatia.SetDefModB(ref mbrtu);
-                else if (grpModTCP.Visible)
-                    peldatia.SetDefModB(ref mbtcp);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            SendToDevice(() => peldatia.SetDefModB(ref mbrtu), () => peldatia.SetDefModB(ref mbtcp));
         }
 
         private void btnResetDefC_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModRTU.Visible)
-                    peldatia.SetDefModC(ref mbrtu);
-                else if (grpModTCP.Visible)
-                    peldatia.SetDefModC(ref mbtcp);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            SendToDevice(() => peldatia.SetDefModC(ref mbrtu), () => peldatia.SetDefModC(ref mbtcp));
         }
 
         private void btnResetDefS_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModRTU.Visible)
-                    peldatia.SetDefModS(ref mbrtu);
-                else if (grpModTCP.Visible)
-                    peldatia.SetDefModS(ref mbtcp);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            SendToDevice(() => peldatia.SetDefModS(ref mbrtu), () => peldatia.SetDefModS(ref mbtcp));
         }
 
         /// <summary>
