@@ -100,6 +100,13 @@ namespace CyleTo.Tests
             Assert.Equal("getrennt", Ui.Run(() => window.Get<ToolStripStatusLabel>("lblStatusConnection").Text));
             Assert.False(window.Enabled("btnReadConfig"));
             Assert.False(window.Enabled("btnWriteConfig"));
+
+            // The port, opened with even parity, opens again and reads.
+            Registers.Write(device, 100, 4);
+            window.ConnectSerial(device);
+            Assert.Equal("trennen", window.Text("btnStdConnect"));
+            window.Click("btnReadConfig");
+            Assert.Equal("38400", window.Text("cbxBaudrate"));
         }
 
         [Fact]
@@ -427,7 +434,8 @@ namespace CyleTo.Tests
             Assert.Contains(Error, window.Click("btnStdConnect"));
             Assert.Equal("verbinden", window.Text("btnStdConnect"));
 
-            // Letters in the L1-3 field, which has no filter, reach the write: nothing is sent.
+            // Letters in the L1-3 field, which has no filter, reach the write: the ratios are not sent
+            // (the communication settings are, after them).
             window.ConnectTcp(device);
             window.Click("btnReadConfig");
             window.SetText("cbxCurPriL13", "abc");

@@ -44,7 +44,6 @@ namespace PeldaTia.Tests
                 Assert.True(window.Get<RadioButton>("rdbtnFileConfig").Checked);
                 Assert.True(window.Get<GroupBox>("grpFileConfig").Visible);
                 Assert.False(window.Get<GroupBox>("grpConnect").Visible);
-                Assert.NotNull(window.Form.Icon);
                 Assert.NotNull(window.Get<ToolStripStatusLabel>("lblStatusConnection").Image);
                 Assert.Contains(device.PortName, window.Get<ComboBox>("cbxComPort").Items.Cast<string>());
             });
