@@ -133,6 +133,9 @@ namespace CyleTo
                 }
                 else if (grpModbusRTU.Visible)
                 {
+                    if (cbModbusAuto.Checked && !FindSerialSettings())
+                        return;
+
                     cyletoValues.connectingParams.baudrate = Convert.ToInt32(cbxBaudrateCom.SelectedItem);
                     cyletoValues.connectingParams.stopbits = Convert.ToInt16(cbxStopbitsCom.SelectedIndex + 1);
                     // The list holds None, Even, Odd: the parity is taken by its name.
@@ -166,6 +169,37 @@ namespace CyleTo
             {
                 errorModbusConnection(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Automatic detection: tries in turn the baud rates, parities and stop bits that the
+        /// serial lists offer, and shows the first setting with which the module answers in the
+        /// lists. The port is closed again; false when no setting answers.
+        /// </summary>
+        private bool FindSerialSettings()
+        {
+            Cursor.Current = Cursors.WaitCursor;
+            foreach (object baudrate in cbxBaudrateCom.Items)
+                foreach (object parity in cbxParityCom.Items)
+                    for (short stopbits = 1; stopbits <= cbxStopbitsCom.Items.Count; stopbits++)
+                    {
+                        if (!mbrtu.connect(Convert.ToString(cbxComPort.SelectedItem), Convert.ToInt32(baudrate), stopbits,
+                            (ParityRTU)Enum.Parse(typeof(ParityRTU), Convert.ToString(parity)), 1000))
+                            return false;
+                        bool answered = cyleto.CheckConnection(ref mbrtu);
+                        mbrtu.disconnect();
+                        if (answered)
+                        {
+                            cbxBaudrateCom.SelectedItem = baudrate;
+                            cbxParityCom.SelectedItem = parity;
+                            cbxStopbitsCom.SelectedIndex = stopbits - 1;
+                            Cursor.Current = Cursors.Default;
+                            return true;
+                        }
+                    }
+            Cursor.Current = Cursors.Default;
+            errorModbusConnection(ModbusRTU.wsmbs.GetLastErrorString());
+            return false;
         }
 
         private void nudUnitIdTcp_ValueChanged(object sender, EventArgs e)
@@ -1204,7 +1238,10 @@ namespace CyleTo
 
         private void btnComRead_Click(object sender, EventArgs e)
         {
-            ComRead();
+            if (grpModbusRTU.Visible)
+                ComRead();
+            else if (grpModbusTCP.Visible)
+                ComReadTCP();
         }
 
         private void ComRead()
@@ -1253,7 +1290,10 @@ namespace CyleTo
 
         private void btnComWrite_Click(object sender, EventArgs e)
         {
-            ComWrite();
+            if (grpModbusRTU.Visible)
+                ComWrite();
+            else if (grpModbusTCP.Visible)
+                ComWriteTCP();
         }
 
         private void ComWrite()
@@ -1307,12 +1347,18 @@ namespace CyleTo
 
         private void btnParaRead_Click(object sender, EventArgs e)
         {
-            ParaRead();
+            if (grpModbusRTU.Visible)
+                ParaRead();
+            else if (grpModbusTCP.Visible)
+                ParaReadTCP();
         }
 
         private void btnParaReadProd_Click(object sender, EventArgs e)
         {
-            ParaRead();
+            if (grpModbusRTU.Visible)
+                ParaRead();
+            else if (grpModbusTCP.Visible)
+                ParaReadTCP();
         }
 
         private void ParaRead()
@@ -1401,7 +1447,10 @@ namespace CyleTo
 
         private void btnParaWrite_Click(object sender, EventArgs e)
         {
-            ParaWrite();
+            if (grpModbusRTU.Visible)
+                ParaWrite();
+            else if (grpModbusTCP.Visible)
+                ParaWriteTCP();
         }
 
         private void btnParaWriteProd_Click(object sender, EventArgs e)

@@ -110,6 +110,23 @@ namespace CyleTo.Tests
         }
 
         [Fact]
+        public void AutomaticDetectionConnectsWithTheFirstSettingThatAnswers()
+        {
+            Ui.Run(() =>
+            {
+                window.Get<CheckBox>("cbModbusAuto").Checked = true;
+                window.Get<ComboBox>("cbxParityCom").SelectedItem = "Odd";
+                window.Get<ComboBox>("cbxStopbitsCom").SelectedIndex = 1;
+            });
+            window.ConnectSerial(device);
+            Assert.Equal("trennen", window.Text("btnStdConnect"));
+            Assert.Equal(new[] { "4800", "None", "1 Stopbit" }, new[] { "cbxBaudrateCom", "cbxParityCom", "cbxStopbitsCom" }.Select(window.Text));
+            Assert.Equal(4800, window.Get<CyleToValues>("cyletoValues").connectingParams.baudrate);
+            window.Click("btnReadConfig");
+            Assert.Equal("lesen ok", window.Text("lblMBStatus"));
+        }
+
+        [Fact]
         public void ConnectsReadsAndDisconnectsOverTcpAtTheTypedAddress()
         {
             window.ConnectTcp(device);
@@ -172,6 +189,28 @@ namespace CyleTo.Tests
             Ui.Run(() => { window.Get<NumericUpDown>("nudRspDly").Value = 20; });
             Assert.Equal(Written + "\n", window.Click("btnComWrite"));
             Assert.Equal(new ushort[] { 4, 3, 2, 1, 3, 20 }, Holding(100, 6));
+        }
+
+        [Fact]
+        public void CommunicationAndParameterButtonsGoOverTcp()
+        {
+            window.ConnectTcp(device);
+            window.Click("btnReadConfig");
+            window.Unlock();
+            Registers.Write(device, 100, 4, 3, 2);
+            Registers.Write(device, 1010, 150, 1, 500);
+            window.Click("btnComRead");
+            window.Click("btnParaRead");
+            Assert.Equal(new[] { "38400", "Odd", "2 Stopbits", "150" }, new[] { "cbxBaudrate", "cbxParity", "cbxStopbits", "cbxCurPriL2" }.Select(window.Text));
+            window.Click("btnParaReadProd");
+            Assert.Equal("500", window.Text("cbxCurPriL3Prod"));
+
+            window.SetText("cbxCurPriL1", "250");
+            window.SetText("cbxStopbits", "1 Stopbit");
+            Assert.Equal("", window.Click("btnParaWrite"));
+            Assert.Equal(Written + "\n", window.Click("btnComWrite"));
+            Assert.Equal(new ushort[] { 250 }, Holding(1008, 1));
+            Assert.Equal(new ushort[] { 4, 3, 1 }, Holding(100, 3));
         }
 
         [Fact]
