@@ -803,7 +803,7 @@ namespace PeldaTia
         /// </summary>
         private void btnWriteModValues_Click(object sender, EventArgs e)
         {
-            try
+            WriteAndStore(() =>
             {
                 peldatiaValues.texteSystem.deviceName = txtMainDevName.Text;
                 peldatiaValues.texteSystem.txtPosFlowDirection = txtMainTxtPos.Text;
@@ -826,25 +826,7 @@ namespace PeldaTia
                 peldatiaValues.setupValues.format = (ushort)(cbxFormat.SelectedIndex + 1);
                 peldatiaValues.setupValues.mode = cbxPQIMode.SelectedIndex == 1 ? 7u : 0u;
                 peldatiaValues.setupValues.responsedelay = Convert.ToUInt32(nudDelay.Value);
-                peldatia.SetPeldaTiaValues(peldatiaValues);
-
-                if (grpModRTU.Visible)
-                {
-                    peldatia.SetSetup(ref mbrtu);
-                    peldatia.StoreSettingsNVM(ref mbrtu);
-                }
-                else if (grpModTCP.Visible)
-                {
-                    peldatia.SetSetup(ref mbtcp);
-                    peldatia.StoreSettingsNVM(ref mbtcp);
-                }
-
-                MessageBox.Show("Werte erfolgreich geschrieben.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-            }
+            }, () => peldatia.SetSetup(ref mbrtu), () => peldatia.SetSetup(ref mbtcp));
         }
 
         /// <summary>

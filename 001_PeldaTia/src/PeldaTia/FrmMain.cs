@@ -786,19 +786,19 @@ namespace PeldaTia
         /// The module data is read over whichever transport group is visible. It is then copied
         /// into the control, and writing is unlocked only after a successful read.
         /// </summary>
-        private void ModuleABtnRead_Click(object sender, EventArgs e)
+        private void ReadModule(UCModule ucmodule, Func<ModuleParams> module, Action overRtu, Action overTcp)
         {
             try
             {
                 if (grpModRTU.Visible)
-                    peldatia.GetModuleDataA(ref mbrtu);
+                    overRtu();
                 else if (grpModTCP.Visible)
-                    peldatia.GetModuleDataA(ref mbtcp);
+                    overTcp();
 
                 peldatiaValues = peldatia.GetPeldaTiaValues();
-                ReadModuleValues(ucModuleA, peldatiaValues.moduleA);
-                EnableTabModule(ucModuleA, true);
-                ucModuleA.btnWrite.Enabled = true;
+                ReadModuleValues(ucmodule, module());
+                EnableTabModule(ucmodule, true);
+                ucmodule.btnWrite.Enabled = true;
             }
             catch (Exception ex)
             {
@@ -807,25 +807,29 @@ namespace PeldaTia
             }
         }
 
-        private void ModuleABtnWrite_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Takes the values from the window into peldatiaValues (setValues), sends them over
+        /// whichever transport group is visible and stores them in NVM.
+        /// </summary>
+        private void WriteAndStore(Action setValues, Action overRtu, Action overTcp)
         {
             try
             {
-                // The control values are copied into moduleA and handed to peldatia before sending,
-                // because SetModuleDataA sends what peldatia holds.
-                WriteModuleValues(ucModuleA, ref peldatiaValues.moduleA);
+                // The values are handed to peldatia before sending, because the Set methods send
+                // what peldatia holds.
+                setValues();
                 peldatia.SetPeldaTiaValues(peldatiaValues);
                 if (grpModRTU.Visible)
                 {
-                    peldatia.SetModuleDataA(ref mbrtu);
-                    // The settings are stored to non-volatile memory only after the module data
-                    // has been written. If the store fails, the values sent may already be active
-                    // on the device without being saved.
+                    overRtu();
+                    // The settings are stored to non-volatile memory only after the data has been
+                    // written. If the store fails, the values sent may already be active on the
+                    // device without being saved.
                     peldatia.StoreSettingsNVM(ref mbrtu);
                 }
                 else if (grpModTCP.Visible)
                 {
-                    peldatia.SetModuleDataA(ref mbtcp);
+                    overTcp();
                     peldatia.StoreSettingsNVM(ref mbtcp);
                 }
 
@@ -840,98 +844,34 @@ namespace PeldaTia
             }
         }
 
+        private void ModuleABtnRead_Click(object sender, EventArgs e)
+        {
+            ReadModule(ucModuleA, () => peldatiaValues.moduleA, () => peldatia.GetModuleDataA(ref mbrtu), () => peldatia.GetModuleDataA(ref mbtcp));
+        }
+
+        private void ModuleABtnWrite_Click(object sender, EventArgs e)
+        {
+            WriteAndStore(() => WriteModuleValues(ucModuleA, ref peldatiaValues.moduleA), () => peldatia.SetModuleDataA(ref mbrtu), () => peldatia.SetModuleDataA(ref mbtcp));
+        }
+
         private void ModuleBBtnRead_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModRTU.Visible)
-                    peldatia.GetModuleDataB(ref mbrtu);
-                else if (grpModTCP.Visible)
-                    peldatia.GetModuleDataB(ref mbtcp);
-
-                peldatiaValues = peldatia.GetPeldaTiaValues();
-                ReadModuleValues(ucModuleB, peldatiaValues.moduleB);
-                EnableTabModule(ucModuleB, true);
-                ucModuleB.btnWrite.Enabled = true;
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-                return;
-            }
+            ReadModule(ucModuleB, () => peldatiaValues.moduleB, () => peldatia.GetModuleDataB(ref mbrtu), () => peldatia.GetModuleDataB(ref mbtcp));
         }
 
         private void ModuleBBtnWrite_Click(object sender, EventArgs e)
         {
-            try
-            {
-                WriteModuleValues(ucModuleB, ref peldatiaValues.moduleB);
-                peldatia.SetPeldaTiaValues(peldatiaValues);
-                if (grpModRTU.Visible)
-                {
-                    peldatia.SetModuleDataB(ref mbrtu);
-                    peldatia.StoreSettingsNVM(ref mbrtu);
-                }
-                else if (grpModTCP.Visible)
-                {
-                    peldatia.SetModuleDataB(ref mbtcp);
-                    peldatia.StoreSettingsNVM(ref mbtcp);
-                }
-
-                MessageBox.Show("Werte erfolgreich geschrieben.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-                return;
-            }
+            WriteAndStore(() => WriteModuleValues(ucModuleB, ref peldatiaValues.moduleB), () => peldatia.SetModuleDataB(ref mbrtu), () => peldatia.SetModuleDataB(ref mbtcp));
         }
 
         private void ModuleCBtnRead_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (grpModRTU.Visible)
-                    peldatia.GetModuleDataC(ref mbrtu);
-                else if (grpModTCP.Visible)
-                    peldatia.GetModuleDataC(ref mbtcp);
-
-                peldatiaValues = peldatia.GetPeldaTiaValues();
-                ReadModuleValues(ucModuleC, peldatiaValues.moduleC);
-                EnableTabModule(ucModuleC, true);
-                ucModuleC.btnWrite.Enabled = true;
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-                return;
-            }
+            ReadModule(ucModuleC, () => peldatiaValues.moduleC, () => peldatia.GetModuleDataC(ref mbrtu), () => peldatia.GetModuleDataC(ref mbtcp));
         }
 
         private void ModuleCBtnWrite_Click(object sender, EventArgs e)
         {
-            try
-            {
-                WriteModuleValues(ucModuleC, ref peldatiaValues.moduleC);
-                peldatia.SetPeldaTiaValues(peldatiaValues);
-                if (grpModRTU.Visible)
-                {
-                    peldatia.SetModuleDataC(ref mbrtu);
-                    peldatia.StoreSettingsNVM(ref mbrtu);
-                }
-                else if (grpModTCP.Visible)
-                {
-                    peldatia.SetModuleDataC(ref mbtcp);
-                    peldatia.StoreSettingsNVM(ref mbtcp);
-                }
-
-                MessageBox.Show("Werte erfolgreich geschrieben.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            catch (Exception ex)
-            {
-                errorModbusConnection(ex.Message);
-                return;
-            }
+            WriteAndStore(() => WriteModuleValues(ucModuleC, ref peldatiaValues.moduleC), () => peldatia.SetModuleDataC(ref mbrtu), () => peldatia.SetModuleDataC(ref mbtcp));
         }
     }
 }
