@@ -1,9 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using Modbus.RTU;
+using Modbus.TCP;
 using Tests.Shared;
 using Xunit;
 
@@ -67,6 +69,29 @@ namespace Modbus.Tests
             var missing = new ModbusRTUControl { PortName = "/dev/ttyUSB89" };
             Assert.Equal(ResultRTU.NOT_AVAILABLE, missing.Open());
             Assert.NotEqual("", missing.GetLastErrorString());
+        }
+
+        // What a command prints.
+        private static string Output(string command, string arguments)
+        {
+            using (Process process = Process.Start(new ProcessStartInfo(command, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+                return process.StandardOutput.ReadToEnd();
+        }
+
+        [Fact]
+        public void DisposingAControlClosesItsOpenPortOrConnection()
+        {
+            string terminal = Output("readlink", "-f " + device.PortName);
+            string openFiles = "-l /proc/" + Process.GetCurrentProcess().Id + "/fd";
+            var control = Open(device.PortName);
+            Assert.Contains(terminal, Output("ls", openFiles));
+            control.Dispose();
+            Assert.DoesNotContain(terminal, Output("ls", openFiles));
+
+            var tcp = new ModbusTCPControl();
+            Assert.Equal(ResultTCP.SUCCESS, tcp.Connect("127.0.0.1", device.TcpPort));
+            tcp.Dispose();
+            Assert.Equal(ResultTCP.ISCLOSED, tcp.ReadHoldingRegisters(1, 100, 1, new short[1]));
         }
 
         [Fact]

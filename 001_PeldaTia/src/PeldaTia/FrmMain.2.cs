@@ -295,11 +295,13 @@ namespace PeldaTia
             {
                 FrmSimulation frmSimulation = new FrmSimulation(peldatia, mbrtu, mbtcp, "A", "rtu");
                 DialogResult dialogResult = frmSimulation.ShowDialog();
+                frmSimulation.Dispose();
             }
             else if (grpModTCP.Visible)
             {
                 FrmSimulation frmSimulation = new FrmSimulation(peldatia, mbrtu, mbtcp, "A", "tcp");
                 DialogResult dialogResult = frmSimulation.ShowDialog();
+                frmSimulation.Dispose();
             }
         }
 
@@ -309,11 +311,13 @@ namespace PeldaTia
             {
                 FrmSimulation frmSimulation = new FrmSimulation(peldatia, mbrtu, mbtcp, "B", "rtu");
                 DialogResult dialogResult = frmSimulation.ShowDialog();
+                frmSimulation.Dispose();
             }
             else if (grpModTCP.Visible)
             {
                 FrmSimulation frmSimulation = new FrmSimulation(peldatia, mbrtu, mbtcp, "B", "tcp");
                 DialogResult dialogResult = frmSimulation.ShowDialog();
+                frmSimulation.Dispose();
             }
         }
 
@@ -323,11 +327,13 @@ namespace PeldaTia
             {
                 FrmSimulation frmSimulation = new FrmSimulation(peldatia, mbrtu, mbtcp, "C", "rtu");
                 DialogResult dialogResult = frmSimulation.ShowDialog();
+                frmSimulation.Dispose();
             }
             else if (grpModTCP.Visible)
             {
                 FrmSimulation frmSimulation = new FrmSimulation(peldatia, mbrtu, mbtcp, "C", "tcp");
                 DialogResult dialogResult = frmSimulation.ShowDialog();
+                frmSimulation.Dispose();
             }
         }
 
@@ -495,9 +501,12 @@ namespace PeldaTia
                     {
                         btnStdConnect.Enabled = true;
                         cbxComPort.SelectedIndex = 0;
-                        break;
                     }
-                    btnStdConnect.Enabled = false;
+                    else
+                        btnStdConnect.Enabled = false;
+                    // Over TCP, Connect follows the address fields instead.
+                    if (rdbtnModTCP.Checked)
+                        CheckStatusContent();
                     break;
             }
             // The base handler must still run for every message, including 537, or normal window

@@ -657,7 +657,8 @@ namespace PeldaTia
                     if (!peldatia.isEON)
                     {
                         lblVSerial.Text = peldatiaValues.infos.serialnumber.ToString();
-                        lblVFirmware.Text = peldatiaValues.infos.firmware.ToString();
+                        if (peldatiaValues.infos.firmware.ToString().Length > 1)
+                            lblVFirmware.Text = peldatiaValues.infos.firmware.ToString().Insert(1, ".");
                         lblMBStatus.Text = "lesen ok";
                         // Simulation auslesen
                         if (peldatia.DemoModusActivated(ref mbtcp, 1))

@@ -193,9 +193,9 @@ namespace PeldaTia
                 }
                 catch
                 {
-                    // If the fallback read also fails, the method returns without an exception and
-                    // leaves isEON as it was.
-                    return;
+                    // If the fallback read also fails, its error goes to the caller, and isEON
+                    // stays as it was.
+                    throw;
                 }
 
 
@@ -800,7 +800,7 @@ namespace PeldaTia
                 }
                 catch
                 {
-                    return;
+                    throw;
                 }
                 
                 

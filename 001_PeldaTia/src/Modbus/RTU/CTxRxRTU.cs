@@ -102,8 +102,8 @@ namespace Modbus.RTU
 					return ResultRTU.DEMO_TIMEOUT;
 				}
 			}
-			// Time is stored unmasked at the end of each call. A call within 20 ms of the previous
-			// one waits 4 ms first, which adds a short gap between frames.
+			// Time is stored masked in the same way at the end of each call. A call within 20 ms of
+			// the previous one waits 4 ms first, which adds a short gap between frames.
 			if ((tickCount - Time) < 20)
 			{
 				Thread.Sleep(4);
@@ -129,7 +129,7 @@ namespace Modbus.RTU
 					break;
 			}
 
-			Time = System.Environment.TickCount;
+			Time = System.Environment.TickCount & Int32.MaxValue;
 
 			return result;
 		}

@@ -535,6 +535,7 @@ namespace Modbus.RTU
 				{			
 					components.Dispose();
 				}
+				port.Dispose();
 			}
 			base.Dispose( disposing );
 		}

@@ -56,6 +56,13 @@ namespace Modbus.TCP
             stream = null;
         }
 
+        // A control disposed while connected closes its connection, as ModbusRTUControl closes its port.
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) Close();
+            base.Dispose(disposing);
+        }
+
         public ResultTCP ReadHoldingRegisters(byte unitId, ushort address, ushort quantity, short[] registers)
         {
             return Res = ReadRegisters(unitId, 3, address, quantity, registers);
