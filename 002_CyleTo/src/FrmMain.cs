@@ -993,6 +993,7 @@ namespace CyleTo
                         lblVFwAppMe.Text = "---";
                         lblVFwBslMe.Text = "---";
                         lblVImgCrc.Text = "---";
+                        lblVProdId.Text = "---";
                         lblMBStatus.Text = ex.Message;
                     }
                 }
@@ -1159,7 +1160,10 @@ namespace CyleTo
 
                 // The header goes to the module before any chunk. The short pause separates it
                 // from the first chunk write.
-                cyleto.putImgHeader(ref mbrtu, ref image);
+                if (grpModbusTCP.Visible)
+                    cyleto.putImgHeader(ref mbtcp, ref image);
+                else
+                    cyleto.putImgHeader(ref mbrtu, ref image);
                 Thread.Sleep(20);
 
                 prbFlashDownload.Visible = true;
@@ -1184,7 +1188,10 @@ namespace CyleTo
                     // Convert.ToByte throws OverflowException for values above 255, so CHUNKSIZE
                     // must stay at or below 255. The source offset and the target address advance
                     // by the same amount after each chunk.
-                    cyleto.putImgChunk(ref mbrtu, ref image, bytes_to_flash, flash_addr, Convert.ToByte(chunk), last_chunk);
+                    if (grpModbusTCP.Visible)
+                        cyleto.putImgChunk(ref mbtcp, ref image, bytes_to_flash, flash_addr, Convert.ToByte(chunk), last_chunk);
+                    else
+                        cyleto.putImgChunk(ref mbrtu, ref image, bytes_to_flash, flash_addr, Convert.ToByte(chunk), last_chunk);
                     // The pause between chunks comes from nudFirmwareDelay, so it can be tuned per
                     // bus without rebuilding.
                     Thread.Sleep((Int32)nudFirmwareDelay.Value);
@@ -1219,7 +1226,10 @@ namespace CyleTo
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                cyleto.eraseFirmware(ref mbrtu);
+                if (grpModbusTCP.Visible)
+                    cyleto.eraseFirmware(ref mbtcp);
+                else
+                    cyleto.eraseFirmware(ref mbrtu);
 
                 // The UI thread blocks for 8 s after the erase before the state is read again.
                 Thread.Sleep(8000);

@@ -15,7 +15,7 @@ namespace CyleTo
         /// One lock for all RTU bus access. It is separate from the lock in ModbusTCP, so RTU and
         /// TCP calls never wait on each other.
         /// </summary>
-        private static Mutex mtx_mb = new Mutex(initiallyOwned: true);
+        private static Mutex mtx_mb = new Mutex(initiallyOwned: false);
 
         public static bool connected = false;
 
@@ -26,7 +26,9 @@ namespace CyleTo
         /// </summary>
         public ModbusRTU()
         {
-            // Each new instance replaces the shared control for every existing instance.
+            // Each new instance replaces the shared control for every existing instance, after
+            // closing the port that the replaced control holds open.
+            if (connected) disconnect();
             wsmbs = new ModbusRTUControl();
         }
 

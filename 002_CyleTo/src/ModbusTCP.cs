@@ -14,7 +14,7 @@ namespace CyleTo
         /// <summary>
         /// Lock for TCP bus access, independent of the RTU lock.
         /// </summary>
-        private static Mutex mtx_mb = new Mutex(initiallyOwned: true);
+        private static Mutex mtx_mb = new Mutex(initiallyOwned: false);
 
         public static bool connected = false;
 
@@ -25,6 +25,8 @@ namespace CyleTo
         /// </summary>
         public ModbusTCP()
         {
+            // The connection of the control that is replaced is closed first.
+            if (connected) disconnect();
             wsmbs = new ModbusTCPControl();
         }
 

@@ -359,6 +359,24 @@ namespace CyleTo.Tests
                 Assert.Equal(new ushort[] { 0xE882, 0x0000, 24 << 8 | 1 }, chunk.Take(3));
                 Assert.Equal(Enumerable.Range(0, 12).Select(i => (ushort)(image[1000 + 2 * i] << 8 | image[1001 + 2 * i])), chunk.Skip(3));
             }
+
+            [Fact]
+            public void FirmwareIsErasedAndFlashedOverTcpAfterASerialConnectionWithTheDefaultSettings()
+            {
+                run.ConnectAndRead();
+                run.window.Click("btnStdConnect");
+                run.window.ConnectTcp(run.device);
+                run.window.Click("btnReadConfig");
+                Assert.Equal(new[] { true, true }, new[] { "btnBrowseFw", "btnFwErase" }.Select(run.window.Enabled));
+                Assert.Equal("", run.window.Click("btnFwErase"));
+                // The bootloader takes the maintenance erase command 0xAAAA0099.
+                Assert.Equal(new ushort[] { 0x0099, 0xAAAA }, run.Holding(10004, 2));
+
+                run.window.ClickAndChoose("btnBrowseFw", Image("tcp.FWI", 1024, 0x4304));
+                run.window.Click("btnReadConfig");
+                Assert.Contains("Information: Firmware-Update erfolgreich", run.window.Click("btnFlash"));
+                Assert.Equal(new ushort[] { 0x4304, 0, 0, 0, 0x8000 }, run.Holding(10100, 5));
+            }
         }
 
         /// <summary>Clicks on another thread and records what HR 10000..10001 hold meanwhile.</summary>

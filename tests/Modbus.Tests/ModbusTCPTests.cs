@@ -1,7 +1,9 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 using CyleTo;
+using Modbus.RTU;
 using Tests.Shared;
 using Xunit;
 
@@ -9,7 +11,7 @@ namespace Modbus.Tests
 {
     /// <summary>
     /// The programs' ModbusTCP wrapper over ModbusTCPControl, against the device stand-in on
-    /// 127.0.0.1.
+    /// 127.0.0.1, and what it shares with the ModbusRTU wrapper.
     /// </summary>
     public class ModbusTCPTests : IDisposable
     {
@@ -80,6 +82,31 @@ namespace Modbus.Tests
             finally
             {
                 silent.Stop();
+            }
+        }
+
+        [Fact]
+        public void BothWrappersServeACallFromAnotherThreadAfterTheUiThread()
+        {
+            Assert.True(Ui.Run(() => modbus.connect("127.0.0.1", device.TcpPort, 500)));
+            Assert.Equal(1, Ui.Run(() => modbus.read_mb_hreg(1, 100)));
+            Task<short> tcp = Task.Run(() => modbus.read_mb_hreg(1, 100));
+            Assert.True(tcp.Wait(5000), "the TCP call from another thread waits for the Ui thread");
+            Assert.Equal(1, tcp.Result);
+
+            var serial = Ui.Run(() => new ModbusRTU());
+            Assert.True(Ui.Run(() => serial.connect(device.PortName, 115200, 1, ParityRTU.None, 500)));
+            try
+            {
+                Assert.Equal(1, Ui.Run(() => serial.read_mb_hreg(1, 100)));
+                Task<short> rtu = Task.Run(() => serial.read_mb_hreg(1, 100));
+                Assert.True(rtu.Wait(5000), "the RTU call from another thread waits for the Ui thread");
+                Assert.Equal(1, rtu.Result);
+            }
+            finally
+            {
+                Ui.Run(() => serial.disconnect());
+                Ui.TakeMessages();
             }
         }
     }

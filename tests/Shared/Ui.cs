@@ -13,9 +13,8 @@ using System.Windows.Forms;
 namespace Tests.Shared
 {
     /// <summary>
-    /// One thread with a WinForms message loop, on which every test runs its calls: the Modbus
-    /// wrappers' mutexes belong to the first thread that touches them, and WinForms wants one
-    /// thread. Message boxes that appear meanwhile are read and answered with the Return key,
+    /// One thread with a WinForms message loop, on which every test runs its calls, as WinForms
+    /// wants one thread. Message boxes that appear meanwhile are read and answered with the Return key,
     /// as a user would; their texts are kept in Messages.
     /// </summary>
     public static class Ui
