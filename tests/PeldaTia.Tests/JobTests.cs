@@ -94,7 +94,8 @@ namespace PeldaTia.Tests
             Assert.Equal("verbunden: 127.0.0.1", Ui.Run(() => window.Get<ToolStripStatusLabel>("lblStatusConnection").Text));
             Assert.True(Ui.Run(() => window.Get<Button>("btnReadModValues").Enabled));
             // A serial adapter plugged in or out (WM_DEVICECHANGE) leaves Connect to the address fields.
-            window.Call("WndProc", Ui.Run(() => Message.Create(window.Form.Handle, 537, IntPtr.Zero, IntPtr.Zero)));
+            Message deviceChange = Ui.Run(() => Message.Create(window.Form.Handle, 537, IntPtr.Zero, IntPtr.Zero));
+            window.Call("WndProc", deviceChange);
             Assert.True(Ui.Run(() => window.Get<Button>("btnStdConnect").Enabled));
 
             window.Click("btnStdConnect");
@@ -102,7 +103,7 @@ namespace PeldaTia.Tests
             Assert.Equal("getrennt", Ui.Run(() => window.Get<ToolStripStatusLabel>("lblStatusConnection").Text));
             Assert.False(Ui.Run(() => window.Get<Button>("btnReadModValues").Enabled));
             window.SetText("txtPort", "");
-            window.Call("WndProc", Ui.Run(() => Message.Create(window.Form.Handle, 537, IntPtr.Zero, IntPtr.Zero)));
+            window.Call("WndProc", deviceChange);
             Assert.False(Ui.Run(() => window.Get<Button>("btnStdConnect").Enabled));
         }
 
