@@ -13,7 +13,7 @@ namespace Modbus.RTU
 
 		private SerialPort port;
 
-		private int Time;
+		private int lastTransferTime;
 
 		private bool _License;
 
@@ -102,9 +102,9 @@ namespace Modbus.RTU
 					return ResultRTU.DEMO_TIMEOUT;
 				}
 			}
-			// Time is stored masked in the same way at the end of each call. A call within 20 ms of
-			// the previous one waits 4 ms first, which adds a short gap between frames.
-			if ((tickCount - Time) < 20)
+			// lastTransferTime is stored masked in the same way at the end of each call. A call within
+			// 20 ms of the previous one waits 4 ms first, which adds a short gap between frames.
+			if ((tickCount - lastTransferTime) < 20)
 			{
 				Thread.Sleep(4);
 			}
@@ -129,20 +129,19 @@ namespace Modbus.RTU
 					break;
 			}
 
-			Time = System.Environment.TickCount & Int32.MaxValue;
+			lastTransferTime = System.Environment.TickCount & Int32.MaxValue;
 
 			return result;
 		}
 
 		private ResultRTU TxRxRTU(byte[] TXBuf, int QueryLength, byte[] RXBuf, int ResponseLength)
 		{
-			int nRead1 = 0;
-			ResultRTU result2;
+			int nRead = 0;
 
 			// TXBuf must have two spare bytes after QueryLength, because the CRC is written there.
-			byte[] bLRC = CCRC16.CRC16(TXBuf, QueryLength);
-			TXBuf[QueryLength] = bLRC[0];
-			TXBuf[QueryLength + 1] = bLRC[1];
+			byte[] crc = CCRC16.CRC16(TXBuf, QueryLength);
+			TXBuf[QueryLength] = crc[0];
+			TXBuf[QueryLength + 1] = crc[1];
 
 			port.DiscardInBuffer();
 			port.DiscardOutBuffer();
@@ -168,9 +167,9 @@ namespace Modbus.RTU
 					{
 						// The echo is read over the start of RXBuf and then discarded. Exactly as
 						// many bytes as were sent are consumed.
-						nRead1 += port.Read(RXBuf, 0, _TxBufSize - nRead1);
+						nRead += port.Read(RXBuf, 0, _TxBufSize - nRead);
 					}
-					while (_TxBufSize - nRead1 > 0);
+					while (_TxBufSize - nRead > 0);
 				}
 				catch (TimeoutException te)
 				{
@@ -183,7 +182,7 @@ namespace Modbus.RTU
 					return ResultRTU.READ;
 				}
 
-				nRead1 = 0;
+				nRead = 0;
 			}
 			//No response
 			if (TXBuf[0] == 0)
@@ -197,9 +196,9 @@ namespace Modbus.RTU
 				{
 					// Five bytes are read first. That is the full size of an exception reply:
 					// address, function, code and two CRC bytes.
-					nRead1 += port.Read(RXBuf, nRead1, 5 - nRead1);
+					nRead += port.Read(RXBuf, nRead, 5 - nRead);
 				}
-				while (5 - nRead1 > 0);
+				while (5 - nRead > 0);
 				
 			}
 			catch (TimeoutException te)
@@ -216,7 +215,7 @@ namespace Modbus.RTU
 			{
 				// Whatever arrived is kept as the last received frame, even when the read times
 				// out or fails.
-				_RxBufSize = nRead1;
+				_RxBufSize = nRead;
 				Array.Copy(RXBuf, _RxBuf, _RxBufSize);
 			}
 				
@@ -225,8 +224,8 @@ namespace Modbus.RTU
 			{
 				// A CRC run over a frame that includes its own CRC gives 0x0000 when the frame is
 				// intact.
-				byte[] bExceptionLRC = CCRC16.CRC16(RXBuf, 5);
-				if (bExceptionLRC[0] == 0x00 && bExceptionLRC[1] == 0x00)
+				byte[] exceptionCrc = CCRC16.CRC16(RXBuf, 5);
+				if (exceptionCrc[0] == 0x00 && exceptionCrc[1] == 0x00)
 				{
 					// The device's exception code becomes the returned ResultRTU value.
 					return (ResultRTU)RXBuf[2];
@@ -256,9 +255,9 @@ namespace Modbus.RTU
 				do
 				{
 					// Reading continues after the five bytes already in RXBuf.
-					nRead1 += port.Read(RXBuf, nRead1, Length - nRead1);
+					nRead += port.Read(RXBuf, nRead, Length - nRead);
 				}
-				while (Length - nRead1 > 0);
+				while (Length - nRead > 0);
 				
 			}
 			catch (TimeoutException te)
@@ -273,23 +272,21 @@ namespace Modbus.RTU
 			}
 			finally
 			{
-				_RxBufSize = nRead1;
+				_RxBufSize = nRead;
 				Array.Copy(RXBuf, _RxBuf, _RxBufSize);
 			}
 
 			
-			byte[] b = CCRC16.CRC16(RXBuf, ResponseLength + 2);
+			byte[] responseCrc = CCRC16.CRC16(RXBuf, ResponseLength + 2);
 
-			if ((b[0] == 0x00) && (b[1] == 0x00))
+			if ((responseCrc[0] == 0x00) && (responseCrc[1] == 0x00))
 			{
-				result2 = ResultRTU.SUCCESS;
+				return ResultRTU.SUCCESS;
 			}
 			else
 			{
-				result2 = ResultRTU.CRC;
+				return ResultRTU.CRC;
 			}
-
-			return result2;
 
 		}
 
@@ -297,25 +294,24 @@ namespace Modbus.RTU
 		{
 			int ascLength;
 			int index;
-			ResultRTU result1;
-			int nRead1 = 0;
+			int nRead = 0;
 			// Text framing needs two characters per byte plus colon, LRC and CR LF: 2n+5 in all.
 			// For example, a 6-byte query is sent as 17 characters.
-			byte[] TXBuf1 = new byte[531];
-			byte[] TempBuf1 = new byte[523];
+			byte[] asciiTxBuf = new byte[531];
+			byte[] asciiRxBuf = new byte[523];
 
-			CAscii.RTU2ASCII(TXBuf, QueryLength, TXBuf1);
-			byte LRC = CAscii.LRC(TXBuf, QueryLength);
-			TXBuf1[0] = 0x3a;
-			TXBuf1[QueryLength * 2 + 1] = CAscii.Num2Ascii(ByteAccess.HI4BITS(LRC));
-			TXBuf1[QueryLength * 2 + 2] = CAscii.Num2Ascii(ByteAccess.LO4BITS(LRC));
-			TXBuf1[QueryLength * 2 + 3] = 0x0d;
-			TXBuf1[QueryLength * 2 + 4] = 0x0a;
+			CAscii.RTU2ASCII(TXBuf, QueryLength, asciiTxBuf);
+			byte lrc = CAscii.LRC(TXBuf, QueryLength);
+			asciiTxBuf[0] = 0x3a;
+			asciiTxBuf[QueryLength * 2 + 1] = CAscii.Num2Ascii(ByteAccess.HI4BITS(lrc));
+			asciiTxBuf[QueryLength * 2 + 2] = CAscii.Num2Ascii(ByteAccess.LO4BITS(lrc));
+			asciiTxBuf[QueryLength * 2 + 3] = 0x0d;
+			asciiTxBuf[QueryLength * 2 + 4] = 0x0a;
 			port.DiscardInBuffer();
 			port.DiscardOutBuffer();
 			try
 			{
-				port.Write(TXBuf1, 0, QueryLength * 2 + 5);
+				port.Write(asciiTxBuf, 0, QueryLength * 2 + 5);
 				
 
 			}
@@ -326,14 +322,13 @@ namespace Modbus.RTU
 			}
 
 			_TxBufSize = QueryLength * 2 + 5;
-			Array.Copy(TXBuf1, _TxBuf, _TxBufSize);
+			Array.Copy(asciiTxBuf, _TxBuf, _TxBufSize);
 
 			// Address 0 returns before any echo or reply is read. Unlike binary mode, the echo is
 			// not consumed here.
 			if (TXBuf[0] == 0)
 			{
-				result1 = ResultRTU.SUCCESS;
-				return result1;
+				return ResultRTU.SUCCESS;
 			}
 			else
 			{
@@ -343,9 +338,9 @@ namespace Modbus.RTU
 					{
 						do
 						{
-							nRead1 += port.Read(RXBuf, 0, _TxBufSize - nRead1);
+							nRead += port.Read(RXBuf, 0, _TxBufSize - nRead);
 						}
-						while (_TxBufSize - nRead1 > 0);
+						while (_TxBufSize - nRead > 0);
 					}
 					catch (TimeoutException te)
 					{
@@ -357,7 +352,7 @@ namespace Modbus.RTU
 						Error = e.Message;
 						return ResultRTU.READ;
 					}
-					nRead1 = 0;
+					nRead = 0;
 				}
 
 				try
@@ -366,9 +361,9 @@ namespace Modbus.RTU
 					{
 						// Eleven characters hold a whole exception reply: colon, then address,
 						// function, code and LRC as two characters each, then CR LF.
-						nRead1 += port.Read(TempBuf1, nRead1, 11 - nRead1);
+						nRead += port.Read(asciiRxBuf, nRead, 11 - nRead);
 					}
-					while (11 - nRead1 > 0);
+					while (11 - nRead > 0);
 					
 				}
 				catch (TimeoutException te)
@@ -383,17 +378,17 @@ namespace Modbus.RTU
 				}
 				finally
 				{
-					_RxBufSize = nRead1;
-					Array.Copy(TempBuf1, _RxBuf, _RxBufSize);
+					_RxBufSize = nRead;
+					Array.Copy(asciiRxBuf, _RxBuf, _RxBufSize);
 				}
 
 				//Exception Response
-				if (CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(TempBuf1[3]), CAscii.Ascii2Num(TempBuf1[4])) > 128)
+				if (CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(asciiRxBuf[3]), CAscii.Ascii2Num(asciiRxBuf[4])) > 128)
 				{
 					
-					if (CAscii.VerifyRespLRC(TempBuf1, 11))
+					if (CAscii.VerifyRespLRC(asciiRxBuf, 11))
 					{
-						return (ResultRTU)CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(TempBuf1[5]), CAscii.Ascii2Num(TempBuf1[6]));
+						return (ResultRTU)CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(asciiRxBuf[5]), CAscii.Ascii2Num(asciiRxBuf[6]));
 					}
 					else
 					{
@@ -404,13 +399,13 @@ namespace Modbus.RTU
 				//Normal Response
 				if (ResponseLength == Int32.MaxValue)
 				{
-					if (CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(TempBuf1[3]), CAscii.Ascii2Num(TempBuf1[4])) != 0x11)
+					if (CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(asciiRxBuf[3]), CAscii.Ascii2Num(asciiRxBuf[4])) != 0x11)
 					{
 						return ResultRTU.RESPONSE;
 					}
 					else
 					{
-						ResponseLength = CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(TempBuf1[5]), CAscii.Ascii2Num(TempBuf1[6])) + 3;
+						ResponseLength = CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(asciiRxBuf[5]), CAscii.Ascii2Num(asciiRxBuf[6])) + 3;
 					}
 				}
 
@@ -420,9 +415,9 @@ namespace Modbus.RTU
 					int Length = ResponseLength * 2 + 5;
 					do
 					{
-						nRead1 += port.Read(TempBuf1, nRead1, Length - nRead1);
+						nRead += port.Read(asciiRxBuf, nRead, Length - nRead);
 					}
-					while (Length - nRead1 > 0);
+					while (Length - nRead > 0);
 					
 				}
 				catch (TimeoutException te)
@@ -437,28 +432,28 @@ namespace Modbus.RTU
 				}
 				finally
 				{
-					_RxBufSize = nRead1;
-					Array.Copy(TempBuf1, _RxBuf, _RxBufSize);
+					_RxBufSize = nRead;
+					Array.Copy(asciiRxBuf, _RxBuf, _RxBufSize);
 				}
 
-				if (!CAscii.VerifyRespLRC(TempBuf1, nRead1))
+				if (!CAscii.VerifyRespLRC(asciiRxBuf, nRead))
 				{
 					return ResultRTU.CRC;
 				}
 
-				if ((((byte)TempBuf1[nRead1 - 2]) != 0x0d) || ((byte)(TempBuf1[nRead1 - 1]) != 0x0a))
+				if ((asciiRxBuf[nRead - 2] != 0x0d) || (asciiRxBuf[nRead - 1] != 0x0a))
 				{
 					return ResultRTU.RESPONSE;
 				}
 
 				index = 0;
-				// (nRead1 - 5) / 2 equals ResponseLength, so only the data bytes are decoded. The
+				// (nRead - 5) / 2 equals ResponseLength, so only the data bytes are decoded. The
 				// LRC and the framing characters are left out. For example, 19 characters give 7
 				// bytes.
-				ascLength = ((nRead1 - 5) / 2);
+				ascLength = ((nRead - 5) / 2);
 				while (index < ascLength)
 				{
-					RXBuf[index] = CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(TempBuf1[1 + index * 2]), CAscii.Ascii2Num(TempBuf1[2 + index * 2]));
+					RXBuf[index] = CAscii.HiLo4BitsToByte(CAscii.Ascii2Num(asciiRxBuf[1 + index * 2]), CAscii.Ascii2Num(asciiRxBuf[2 + index * 2]));
 					index++;
 				}
 

@@ -314,7 +314,6 @@ namespace Modbus.RTU
 		}
 		public ResultRTU Open()
 		{
-			ResultRTU Resultrtu;
 			// Property values reach the port and transport only here. Changing a property on an
 			// open port has no effect until Close and Open again.
 			TxRx.Mode = this._Mode;		
@@ -362,14 +361,14 @@ namespace Modbus.RTU
 				// GetLastErrorString returns this text for NOT_AVAILABLE, so it must be set before
 				// Res changes.
 				Error = ex.Message;
-				Res = Resultrtu = ResultRTU.NOT_AVAILABLE; return Resultrtu;
+				return Res = ResultRTU.NOT_AVAILABLE;
 			}
 			catch(Exception ex)
 			{
 				Error = ex.Message;
-				Res = Resultrtu = ResultRTU.NOT_AVAILABLE; return Resultrtu;
+				return Res = ResultRTU.NOT_AVAILABLE;
 			}
-			Res = Resultrtu = ResultRTU.SUCCESS; return Resultrtu;
+			return Res = ResultRTU.SUCCESS;
 		}
 		public void  Close()
 		{
