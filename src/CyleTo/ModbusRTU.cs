@@ -154,11 +154,10 @@ namespace CyleTo
 
         public void write_mb_hreg_32(byte mb_id, UInt16 addr, UInt32 value)
         {
-            short[] in_regs = new short[2];
             short[] regs = new short[2];
 
             // In an unchecked context the cast keeps the bit pattern, e.g. 0xFFFFFFFF becomes -1.
-            in_regs = wsmbs.Int32ToRegisters((Int32)value);
+            short[] in_regs = wsmbs.Int32ToRegisters((Int32)value);
             regs[0] = in_regs[1];
             regs[1] = in_regs[0];
 

@@ -41,17 +41,14 @@ namespace CyleTo
                 wsmbs.Mode = ModeTCP.TCP_IP;
                 wsmbs.ResponseTimeout = responseTimeout;
 
-                // This local shadows the static field, so the field is written as
-                // ModbusTCP.connected below.
-                ResultTCP connected = wsmbs.Connect(ipAddress, port);
+                ResultTCP result = wsmbs.Connect(ipAddress, port);
                 
-                if (connected == ResultTCP.SUCCESS)
+                if (result == ResultTCP.SUCCESS)
                 {
-                    ModbusTCP.connected = true;
+                    connected = true;
                 }
             }
 
-            // The local is out of scope here, so this returns the static field.
             return connected;
         }
 
@@ -112,11 +109,10 @@ namespace CyleTo
 
         public void write_mb_hreg_32(byte mb_id, UInt16 addr, UInt32 value)
         {
-            short[] in_regs = new short[2];
             short[] regs = new short[2];
 
             // An unchecked cast keeps the bits, e.g. 4294967295 becomes -1.
-            in_regs = wsmbs.Int32ToRegisters((Int32)value);
+            short[] in_regs = wsmbs.Int32ToRegisters((Int32)value);
             regs[0] = in_regs[1];
             regs[1] = in_regs[0];
 
