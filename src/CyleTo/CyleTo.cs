@@ -154,36 +154,36 @@ namespace CyleTo
         {
             mbrtu.readInputRegisters(cyletoValues.comValues.unitId, IR_SYSINFO, Convert.ToUInt16(SysInfo_Registers.GetLength(0)), ref SysInfo_Registers);
 
-            cyletoValues.infos.productcode = ByteSwapToUint(SysInfo_Registers, 0, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.serialnumber = ByteSwapToUint(SysInfo_Registers, 2, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.optioncode = ByteSwapToUint(SysInfo_Registers, 4, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.productioncode = ByteSwapToUint(SysInfo_Registers, 6, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.datecode = ByteSwapToUint(SysInfo_Registers, 8, (int)cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.productcode = ByteSwapToUint(SysInfo_Registers, 0, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.serialnumber = ByteSwapToUint(SysInfo_Registers, 2, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.optioncode = ByteSwapToUint(SysInfo_Registers, 4, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.productioncode = ByteSwapToUint(SysInfo_Registers, 6, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.datecode = ByteSwapToUint(SysInfo_Registers, 8, cyletoValues.comValues.iformatConnection);
 
-            cyletoValues.infos.hw_revision = ByteSwapToUint(SysInfo_Registers, 10, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.fwversion_app_com = ByteSwapToUint(SysInfo_Registers, 12, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.fwversion_bsl_com = ByteSwapToUint(SysInfo_Registers, 14, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.fwversion_app_me = ByteSwapToUint(SysInfo_Registers, 16, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.fwversion_bsl_me = ByteSwapToUint(SysInfo_Registers, 18, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.img_crc32 = ByteSwapToUint(SysInfo_Registers, 20, (int)cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.hw_revision = ByteSwapToUint(SysInfo_Registers, 10, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.fwversion_app_com = ByteSwapToUint(SysInfo_Registers, 12, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.fwversion_bsl_com = ByteSwapToUint(SysInfo_Registers, 14, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.fwversion_app_me = ByteSwapToUint(SysInfo_Registers, 16, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.fwversion_bsl_me = ByteSwapToUint(SysInfo_Registers, 18, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.img_crc32 = ByteSwapToUint(SysInfo_Registers, 20, cyletoValues.comValues.iformatConnection);
         }
 
         public void getSysInfo(ref ModbusTCP mbtcp)
         {
             mbtcp.readInputRegisters(cyletoValues.comValues.unitId, IR_SYSINFO, Convert.ToUInt16(SysInfo_Registers.GetLength(0)), ref SysInfo_Registers);
 
-            cyletoValues.infos.productcode = ByteSwapToUint(SysInfo_Registers, 0, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.serialnumber = ByteSwapToUint(SysInfo_Registers, 2, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.optioncode = ByteSwapToUint(SysInfo_Registers, 4, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.productioncode = ByteSwapToUint(SysInfo_Registers, 6, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.datecode = ByteSwapToUint(SysInfo_Registers, 8, (int)cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.productcode = ByteSwapToUint(SysInfo_Registers, 0, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.serialnumber = ByteSwapToUint(SysInfo_Registers, 2, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.optioncode = ByteSwapToUint(SysInfo_Registers, 4, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.productioncode = ByteSwapToUint(SysInfo_Registers, 6, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.datecode = ByteSwapToUint(SysInfo_Registers, 8, cyletoValues.comValues.iformatConnection);
 
-            cyletoValues.infos.hw_revision = ByteSwapToUint(SysInfo_Registers, 10, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.fwversion_app_com = ByteSwapToUint(SysInfo_Registers, 12, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.fwversion_bsl_com = ByteSwapToUint(SysInfo_Registers, 14, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.fwversion_app_me = ByteSwapToUint(SysInfo_Registers, 16, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.fwversion_bsl_me = ByteSwapToUint(SysInfo_Registers, 18, (int)cyletoValues.comValues.iformatConnection);
-            cyletoValues.infos.img_crc32 = ByteSwapToUint(SysInfo_Registers, 20, (int)cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.hw_revision = ByteSwapToUint(SysInfo_Registers, 10, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.fwversion_app_com = ByteSwapToUint(SysInfo_Registers, 12, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.fwversion_bsl_com = ByteSwapToUint(SysInfo_Registers, 14, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.fwversion_app_me = ByteSwapToUint(SysInfo_Registers, 16, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.fwversion_bsl_me = ByteSwapToUint(SysInfo_Registers, 18, cyletoValues.comValues.iformatConnection);
+            cyletoValues.infos.img_crc32 = ByteSwapToUint(SysInfo_Registers, 20, cyletoValues.comValues.iformatConnection);
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace CyleTo
             // If the new baud rate, parity or stop bits differ from the current ones, later
             // requests must use the new settings.
             mbrtu.writeHoldingRegisters(cyletoValues.comValues.unitId, HR_COM, 6, ref Com_Registers);
-            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_COM, (int)cyletoValues.comValues.iformatConnection));
+            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_COM, cyletoValues.comValues.iformatConnection));
         }
         
         public void putCom(ref ModbusTCP mbtcp)
@@ -408,7 +408,7 @@ namespace CyleTo
             Com_Registers[4] = cyletoValues.comValues.fformat;
             Com_Registers[5] = cyletoValues.comValues.responsedelay;
             mbtcp.writeHoldingRegisters(cyletoValues.comValues.unitId, HR_COM, 6, ref Com_Registers);
-            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_COM, (int)cyletoValues.comValues.iformatConnection));
+            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_COM, cyletoValues.comValues.iformatConnection));
         }
 
         /// <summary>
@@ -509,7 +509,7 @@ namespace CyleTo
             Para_Registers[14] = cyletoValues.paramValues.avgTime;
 
             mbrtu.writeHoldingRegisters(cyletoValues.comValues.unitId, HR_RATIO, 15, ref Para_Registers);
-            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, (int)cyletoValues.comValues.iformatConnection));
+            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, cyletoValues.comValues.iformatConnection));
         }
 
         public void putParameter(ref ModbusTCP mbtcp)
@@ -531,7 +531,7 @@ namespace CyleTo
             Para_Registers[14] = cyletoValues.paramValues.avgTime;
 
             mbtcp.writeHoldingRegisters(cyletoValues.comValues.unitId, HR_RATIO, 15, ref Para_Registers);
-            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, (int)cyletoValues.comValues.iformatConnection));
+            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, cyletoValues.comValues.iformatConnection));
         }
 
         /// <summary>
@@ -624,7 +624,7 @@ namespace CyleTo
 
 
             mbrtu.writeHoldingRegisters(cyletoValues.comValues.unitId, HR_LIMITS, Convert.ToUInt16(Limit_Registers.GetLength(0)), ref Limit_Registers);
-            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, (int)cyletoValues.comValues.iformatConnection));
+            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, cyletoValues.comValues.iformatConnection));
         }
 
 
@@ -653,67 +653,67 @@ namespace CyleTo
             Limit_Registers[14] = cyletoValues.limitValues.intercomCycle;
 
             mbtcp.writeHoldingRegisters(cyletoValues.comValues.unitId, HR_LIMITS, Convert.ToUInt16(Limit_Registers.GetLength(0)), ref Limit_Registers);
-            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, (int)cyletoValues.comValues.iformatConnection));
+            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, cyletoValues.comValues.iformatConnection));
         }
 
         public void reboot(ref ModbusRTU mbrtu)
         {
-            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_REBOOT, (int)cyletoValues.comValues.iformatConnection));
+            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_REBOOT, cyletoValues.comValues.iformatConnection));
         }
 
         public void reboot(ref ModbusTCP mbtcp)
         {
-            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_REBOOT, (int)cyletoValues.comValues.iformatConnection));
+            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_REBOOT, cyletoValues.comValues.iformatConnection));
         }
 
         public void resetAll(ref ModbusRTU mbrtu)
         {
-            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_DEFALL, (int)cyletoValues.comValues.iformatConnection));
+            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_DEFALL, cyletoValues.comValues.iformatConnection));
         }
 
         public void resetAll(ref ModbusTCP mbtcp)
         {
-            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_DEFALL, (int)cyletoValues.comValues.iformatConnection));
+            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_DEFALL, cyletoValues.comValues.iformatConnection));
         }
 
         public void resetAllEON(ref ModbusRTU mbrtu)
         {
-            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_DEFMFT, (int)cyletoValues.comValues.iformatConnection));
+            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_DEFMFT, cyletoValues.comValues.iformatConnection));
         }
 
         public void resetAllEON(ref ModbusTCP mbtcp)
         {
-            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_DEFMFT, (int)cyletoValues.comValues.iformatConnection));
+            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_DEFMFT, cyletoValues.comValues.iformatConnection));
         }
 
         public void resetActMinMax(ref ModbusRTU mbrtu)
         {
-            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_RESACTMINMAX, (int)cyletoValues.comValues.iformatConnection));
+            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_RESACTMINMAX, cyletoValues.comValues.iformatConnection));
         }
 
         public void resetActMinMax(ref ModbusTCP mbtcp)
         {
-            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_RESACTMINMAX, (int)cyletoValues.comValues.iformatConnection));
+            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_RESACTMINMAX, cyletoValues.comValues.iformatConnection));
         }
 
         public void resetAvgMinMax(ref ModbusRTU mbrtu)
         {
-            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_RESAVGMINMAX, (int)cyletoValues.comValues.iformatConnection));
+            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_RESAVGMINMAX, cyletoValues.comValues.iformatConnection));
         }
 
         public void resetAvgMinMax(ref ModbusTCP mbtcp)
         {
-            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_RESAVGMINMAX, (int)cyletoValues.comValues.iformatConnection));
+            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_RESAVGMINMAX, cyletoValues.comValues.iformatConnection));
         }
 
         public void resetEnergy(ref ModbusRTU mbrtu)
         {
-            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_RESENERGY, (int)cyletoValues.comValues.iformatConnection));
+            mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_RESENERGY, cyletoValues.comValues.iformatConnection));
         }
 
         public void resetEnergy(ref ModbusTCP mbtcp)
         {
-            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_RESENERGY, (int)cyletoValues.comValues.iformatConnection));
+            mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_CONTROL, ByteSwapToUint(MODCMD_RESENERGY, cyletoValues.comValues.iformatConnection));
         }
 
 
@@ -728,12 +728,12 @@ namespace CyleTo
             {
                 mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_SET1, 0x00004000);
                 if (permanent)
-                    mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, (int)cyletoValues.comValues.iformatConnection));
+                    mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, cyletoValues.comValues.iformatConnection));
             }
             else
             {
                 mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_SET1, 0x00000000);
-                mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, (int)cyletoValues.comValues.iformatConnection));
+                mbrtu.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, cyletoValues.comValues.iformatConnection));
             }
         }
 
@@ -744,12 +744,12 @@ namespace CyleTo
             {
                 mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_SET1, 0x00004000);
                 if (permanent)
-                    mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, (int)cyletoValues.comValues.iformatConnection));
+                    mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, cyletoValues.comValues.iformatConnection));
             }
             else
             {
                 mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_SET1, 0x00000000);
-                mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, (int)cyletoValues.comValues.iformatConnection));
+                mbtcp.write_mb_hreg_32(cyletoValues.comValues.unitId, HR_MEMORY, ByteSwapToUint(MEMCMD_STORE_SET, cyletoValues.comValues.iformatConnection));
             }
         }
 
@@ -783,7 +783,7 @@ namespace CyleTo
         /// </summary>
         public void eraseFirmware(ref ModbusRTU mbrtu)
         {
-            var iformat = (int)cyletoValues.comValues.iformatConnection;
+            var iformat = cyletoValues.comValues.iformatConnection;
             switch (active_firmware)
             {
                 case activeFirmware.BSL:
@@ -797,7 +797,7 @@ namespace CyleTo
 
         public void eraseFirmware(ref ModbusTCP mbtcp)
         {
-            var iformat = (int)cyletoValues.comValues.iformatConnection;
+            var iformat = cyletoValues.comValues.iformatConnection;
             switch (active_firmware)
             {
                 case activeFirmware.BSL:
@@ -896,9 +896,6 @@ namespace CyleTo
         /// </summary>
         public void codeToProduct(UInt32 productcode)
         {
-            cyletoValues.infos.product_string = "";
-            cyletoValues.infos.product_prefix = "";
-            cyletoValues.infos.product_image_id = 0;
             cyletoValues.infos.product_string = "";
             cyletoValues.infos.product_prefix = "";
             cyletoValues.infos.product_image_id = 0;
@@ -1011,10 +1008,10 @@ namespace CyleTo
             // register[index+0] supplies bits 31..16 with its bytes exchanged, and
             // register[index+1] supplies bits 15..0, also byte-exchanged. Formats 0 and 3 share
             // one layout, and any other format value leaves all four selectors at 0.
-            return (UInt32)(((byte)BitConverter.GetBytes(register[(index + lo)])[hi]) << 24)       /* byte-swapped, MSB first, regular Intel */
-                        + (((UInt32)((byte)BitConverter.GetBytes(register[(index + lo)])[lsb_hi]) << 16))
-                        + ((UInt32)((byte)BitConverter.GetBytes(register[(index + lsb_lo)])[hi]) << 8)
-                        + ((byte)BitConverter.GetBytes(register[(index + lsb_lo)])[lsb_hi]);
+            return (UInt32)(BitConverter.GetBytes(register[(index + lo)])[hi] << 24)       /* byte-swapped, MSB first, regular Intel */
+                        + (((UInt32)(BitConverter.GetBytes(register[(index + lo)])[lsb_hi]) << 16))
+                        + ((UInt32)(BitConverter.GetBytes(register[(index + lsb_lo)])[hi]) << 8)
+                        + (BitConverter.GetBytes(register[(index + lsb_lo)])[lsb_hi]);
 
         }
 
@@ -1110,8 +1107,8 @@ namespace CyleTo
             }
             // Convert.ToInt16 throws OverflowException when the rebuilt word is above 32767, for
             // example when the high byte is 0x80 or more.
-            a = Convert.ToInt16(((Int16)((byte)BitConverter.GetBytes(register[index + lo])[hi] << 8)) + ((byte)BitConverter.GetBytes(register[index + lo])[lsb_hi]));
-            b = Convert.ToInt16(((Int16)((byte)BitConverter.GetBytes(register[index + lsb_lo])[hi] << 8)) + ((byte)BitConverter.GetBytes(register[index + lsb_lo])[lsb_hi]));
+            a = Convert.ToInt16(((Int16)(BitConverter.GetBytes(register[index + lo])[hi] << 8)) + (BitConverter.GetBytes(register[index + lo])[lsb_hi]));
+            b = Convert.ToInt16(((Int16)(BitConverter.GetBytes(register[index + lsb_lo])[hi] << 8)) + (BitConverter.GetBytes(register[index + lsb_lo])[lsb_hi]));
 
             return ModbusRTU.wsmbs.RegistersToFloat(a, b);
         }
@@ -1162,7 +1159,7 @@ namespace CyleTo
         public void GetDemoValues(ref ModbusRTU mbrtu, ref DataSimulation dataSimulation)
         {
             short[] demoReg = new short[66];
-            mbrtu.readInputRegisters(cyletoValues.comValues.unitId, 1006, (ushort)demoReg.Length, ref demoReg);
+            mbrtu.readInputRegisters(cyletoValues.comValues.unitId, HR_DEMO_DATA, (ushort)demoReg.Length, ref demoReg);
 
             int j = 0;
             for (int i = 0; i < demoReg.Length; i += 2)
@@ -1172,7 +1169,7 @@ namespace CyleTo
                     dataSimulation.value[j] = (ByteSwapToFloat(demoReg, i, cyletoValues.comValues.fformatConnection));
                     // The register label is 1006 plus the register offset. For example, pair 10
                     // gives "1026".
-                    dataSimulation.register[j] = Convert.ToString((1006 + i));
+                    dataSimulation.register[j] = Convert.ToString(HR_DEMO_DATA + i);
                     j++;
                 }
             }
@@ -1181,7 +1178,7 @@ namespace CyleTo
         public void GetDemoValues(ref ModbusTCP mbtcp, ref DataSimulation dataSimulation)
         {
             short[] demoReg = new short[66];
-            mbtcp.readInputRegisters(cyletoValues.comValues.unitId, 1006, (ushort)demoReg.Length, ref demoReg);
+            mbtcp.readInputRegisters(cyletoValues.comValues.unitId, HR_DEMO_DATA, (ushort)demoReg.Length, ref demoReg);
 
             int j = 0;
             for (int i = 0; i < demoReg.Length; i += 2)
@@ -1189,7 +1186,7 @@ namespace CyleTo
                 if (i / 2 != 9 && i / 2 != 14 && i / 2 != 19 && i / 2 != 24 && i / 2 != 29)
                 {
                     dataSimulation.value[j] = (ByteSwapToFloat(demoReg, i, cyletoValues.comValues.fformatConnection));
-                    dataSimulation.register[j] = Convert.ToString((1006 + i));
+                    dataSimulation.register[j] = Convert.ToString(HR_DEMO_DATA + i);
                     j++;
                 }
             }
@@ -1203,7 +1200,7 @@ namespace CyleTo
         {
             short[] demoReg = new short[6];
             float[] values = new float[3];
-            mbrtu.readInputRegisters(cyletoValues.comValues.unitId, 1006, (ushort)demoReg.Length, ref demoReg);
+            mbrtu.readInputRegisters(cyletoValues.comValues.unitId, HR_DEMO_DATA, (ushort)demoReg.Length, ref demoReg);
 
             int j = 0;
             for (int i = 0; i < demoReg.Length; i += 2)
@@ -1218,7 +1215,7 @@ namespace CyleTo
         {
             short[] demoReg = new short[6];
             float[] values = new float[3];
-            mbtcp.readInputRegisters(cyletoValues.comValues.unitId, 1006, (ushort)demoReg.Length, ref demoReg);
+            mbtcp.readInputRegisters(cyletoValues.comValues.unitId, HR_DEMO_DATA, (ushort)demoReg.Length, ref demoReg);
 
             int j = 0;
             for (int i = 0; i < demoReg.Length; i += 2)

@@ -1263,15 +1263,15 @@ namespace CyleTo
                 // Register values are used directly as list indices. A value outside a list's
                 // range makes SelectedIndex throw, which is caught below and reported as a
                 // connection error.
-                cbxBaudrate.SelectedIndex = (int)cyletoValues.comValues.baudrate;
-                cbxParity.SelectedIndex = (int)cyletoValues.comValues.parity;
-                cbxStopbits.SelectedIndex = (int)cyletoValues.comValues.stopbits;
-                cbxIFormat.SelectedIndex = (int)cyletoValues.comValues.iformat;
-                cbxFFormat.SelectedIndex = (int)cyletoValues.comValues.fformat;
+                cbxBaudrate.SelectedIndex = cyletoValues.comValues.baudrate;
+                cbxParity.SelectedIndex = cyletoValues.comValues.parity;
+                cbxStopbits.SelectedIndex = cyletoValues.comValues.stopbits;
+                cbxIFormat.SelectedIndex = cyletoValues.comValues.iformat;
+                cbxFFormat.SelectedIndex = cyletoValues.comValues.fformat;
                 nudRspDly.Value = cyletoValues.comValues.responsedelay;
                 // The address area is applied only when it is 0..2. Any other value leaves the
                 // previous selection in place instead of throwing.
-                if ((cyletoValues.comValues.addressArea >= 0) && (cyletoValues.comValues.addressArea <= 2)) { cbxAddressArea.SelectedIndex = (int)cyletoValues.comValues.addressArea; }
+                if ((cyletoValues.comValues.addressArea >= 0) && (cyletoValues.comValues.addressArea <= 2)) { cbxAddressArea.SelectedIndex = cyletoValues.comValues.addressArea; }
             }
             catch (Exception ex)
             {
@@ -1285,11 +1285,11 @@ namespace CyleTo
             {
                 cyleto.getCom(ref mbtcp);
                 cyletoValues = cyleto.GetCyleToValues();
-                cbxBaudrate.SelectedIndex = (int)cyletoValues.comValues.baudrate;
-                cbxParity.SelectedIndex = (int)cyletoValues.comValues.parity;
-                cbxStopbits.SelectedIndex = (int)cyletoValues.comValues.stopbits;
-                cbxIFormat.SelectedIndex = (int)cyletoValues.comValues.iformat;
-                cbxFFormat.SelectedIndex = (int)cyletoValues.comValues.fformat;
+                cbxBaudrate.SelectedIndex = cyletoValues.comValues.baudrate;
+                cbxParity.SelectedIndex = cyletoValues.comValues.parity;
+                cbxStopbits.SelectedIndex = cyletoValues.comValues.stopbits;
+                cbxIFormat.SelectedIndex = cyletoValues.comValues.iformat;
+                cbxFFormat.SelectedIndex = cyletoValues.comValues.fformat;
                 nudRspDly.Value = cyletoValues.comValues.responsedelay;
             }
             catch (Exception ex)
