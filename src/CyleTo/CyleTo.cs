@@ -1121,7 +1121,7 @@ namespace CyleTo
         public struct DataSimulation
         {
             public string[] designation;
-            public string[] unity;
+            public string[] unit;
 
             public float[] value;
             public string[] register;
@@ -1129,7 +1129,7 @@ namespace CyleTo
             public void initialData()
             {
                 designation = new string[] { "Spannung L1-N", "Spannung L2-N" , "Spannung L3-N" , "Spannung L1-2" ,  "Spannung L2-3" ,  "Spannung L3-1" , "Strom L1" , "Strom L2" , "Strom L3" , "Strom gesamt" , "Wirkleistung P1" , "Wirkleistung P2" , "Wirkleistung P3" , "Wirkleistung gesamt" , "Blindleistung Q1" , "Blindleistung Q2" , "Blindleistung Q3" , "Blindleistung gesamt" , "Scheinleistung S1" , "Scheinleistung S2" , "Scheinleistung S3" , "Scheinleistung gesamt" , "Leistungsfaktor PF1" , "Leistungsfaktor PF2" , "Leistungsfaktor PF3" , "Leistungsfaktor gesamt" , "Frequenz" , "Temperatur" };
-                unity = new string[] { "V", "V", "V", "V", "V", "V", "A", "A", "A", "A", "kW", "kW", "kW", "kW", "kVar", "kVar", "kVar", "kVar", "kVA", "kVA", "kVA", "kVA", "", "", "", "", "Hz", "°C" };
+                unit = new string[] { "V", "V", "V", "V", "V", "V", "A", "A", "A", "A", "kW", "kW", "kW", "kW", "kVar", "kVar", "kVar", "kVar", "kVA", "kVA", "kVA", "kVA", "", "", "", "", "Hz", "°C" };
 
                 value = new float[designation.GetLength(0)];
                 register = new string[designation.GetLength(0)];

@@ -684,7 +684,7 @@ namespace CyleTo
                 for (int i = 0; i < dataSimulation.value.Length; i++)
                 {
                     text += dataSimulation.register[i] + "  " + dataSimulation.designation[i] + ": "
-                        + dataSimulation.value[i].ToString("0.00") + " " + dataSimulation.unity[i] + "\n";
+                        + dataSimulation.value[i].ToString("0.00") + " " + dataSimulation.unit[i] + "\n";
                 }
                 MessageBox.Show(text, "Modbus Test", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

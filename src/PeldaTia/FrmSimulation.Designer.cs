@@ -32,7 +32,7 @@ namespace PeldaTia
             this.colRegister = new System.Windows.Forms.ColumnHeader();
             this.colDesignation = new System.Windows.Forms.ColumnHeader();
             this.colValue = new System.Windows.Forms.ColumnHeader();
-            this.colUnity = new System.Windows.Forms.ColumnHeader();
+            this.colUnit = new System.Windows.Forms.ColumnHeader();
             this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -42,7 +42,7 @@ namespace PeldaTia
             this.colRegister,
             this.colDesignation,
             this.colValue,
-            this.colUnity});
+            this.colUnit});
             this.lvValues.FullRowSelect = true;
             this.lvValues.GridLines = true;
             this.lvValues.Location = new System.Drawing.Point(12, 12);
@@ -68,10 +68,10 @@ namespace PeldaTia
             this.colValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.colValue.Width = 100;
             // 
-            // colUnity
+            // colUnit
             // 
-            this.colUnity.Text = "Einheit";
-            this.colUnity.Width = 50;
+            this.colUnit.Text = "Einheit";
+            this.colUnit.Width = 50;
             // 
             // btnClose
             // 
@@ -109,7 +109,7 @@ namespace PeldaTia
         private System.Windows.Forms.ColumnHeader colRegister;
         private System.Windows.Forms.ColumnHeader colDesignation;
         private System.Windows.Forms.ColumnHeader colValue;
-        private System.Windows.Forms.ColumnHeader colUnity;
+        private System.Windows.Forms.ColumnHeader colUnit;
         private System.Windows.Forms.Button btnClose;
     }
 }

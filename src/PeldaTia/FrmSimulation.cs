@@ -46,7 +46,7 @@ namespace PeldaTia
             for (int i = 0; i < dataSimulation.no_reg; i++)
             {
                 lvValues.Items.Add(new ListViewItem(new string[] { dataSimulation.register[i], dataSimulation.designation[i],
-                    Convert.ToString(dataSimulation.value[i]), dataSimulation.unity[i] }));
+                    Convert.ToString(dataSimulation.value[i]), dataSimulation.unit[i] }));
             }
         }
     }

@@ -1435,13 +1435,13 @@ namespace PeldaTia
         public struct DataSimulation
         {
             public string[] designation;
-            public string[] unity;
+            public string[] unit;
             public float[] value;
             public string[] register;
             public UInt16 no_reg;
 
             /// <summary>
-            /// designation and unity are parallel arrays of 33 entries in the order the device
+            /// designation and unit are parallel arrays of 33 entries in the order the device
             /// returns values. value and register take their length from designation.
             /// </summary>
             public void initialData()
@@ -1454,7 +1454,7 @@ namespace PeldaTia
                 "Spannung L2-3", "Spannung L3-1", "Strom gesamt", "Wirkleistung gesamt", "Blindleistung gesamt",
                  "Scheinleistung gesamt", "Leistungsfaktor gesamt"};
 
-                unity = new string[]{"V", "V", "V", "Hz", "A", "A", "A", "A", "kW", "kW", "kW", "kW", "kVar", "kVar",
+                unit = new string[]{"V", "V", "V", "Hz", "A", "A", "A", "A", "kW", "kW", "kW", "kW", "kVar", "kVar",
                     "kVar", "kVar", "kVA", "kVA", "kVA", "kVA", "", "", "", "", "°C", "V", "V", "V", "A", "kW", "kVar", "kVA", ""};
                 this.value = new float[this.designation.GetLength(0)];
                 this.register = new string[this.designation.GetLength(0)];
