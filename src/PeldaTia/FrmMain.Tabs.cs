@@ -294,13 +294,13 @@ namespace PeldaTia
             if (grpModRTU.Visible)
             {
                 FrmSimulation frmSimulation = new FrmSimulation(peldatia, mbrtu, mbtcp, "A", "rtu");
-                DialogResult dialogResult = frmSimulation.ShowDialog();
+                frmSimulation.ShowDialog();
                 frmSimulation.Dispose();
             }
             else if (grpModTCP.Visible)
             {
                 FrmSimulation frmSimulation = new FrmSimulation(peldatia, mbrtu, mbtcp, "A", "tcp");
-                DialogResult dialogResult = frmSimulation.ShowDialog();
+                frmSimulation.ShowDialog();
                 frmSimulation.Dispose();
             }
         }
@@ -310,13 +310,13 @@ namespace PeldaTia
             if (grpModRTU.Visible)
             {
                 FrmSimulation frmSimulation = new FrmSimulation(peldatia, mbrtu, mbtcp, "B", "rtu");
-                DialogResult dialogResult = frmSimulation.ShowDialog();
+                frmSimulation.ShowDialog();
                 frmSimulation.Dispose();
             }
             else if (grpModTCP.Visible)
             {
                 FrmSimulation frmSimulation = new FrmSimulation(peldatia, mbrtu, mbtcp, "B", "tcp");
-                DialogResult dialogResult = frmSimulation.ShowDialog();
+                frmSimulation.ShowDialog();
                 frmSimulation.Dispose();
             }
         }
@@ -326,13 +326,13 @@ namespace PeldaTia
             if (grpModRTU.Visible)
             {
                 FrmSimulation frmSimulation = new FrmSimulation(peldatia, mbrtu, mbtcp, "C", "rtu");
-                DialogResult dialogResult = frmSimulation.ShowDialog();
+                frmSimulation.ShowDialog();
                 frmSimulation.Dispose();
             }
             else if (grpModTCP.Visible)
             {
                 FrmSimulation frmSimulation = new FrmSimulation(peldatia, mbrtu, mbtcp, "C", "tcp");
-                DialogResult dialogResult = frmSimulation.ShowDialog();
+                frmSimulation.ShowDialog();
                 frmSimulation.Dispose();
             }
         }

@@ -308,7 +308,7 @@ namespace PeldaTia
             try
             {
                 // test sequenz to check if it is EON580, module B doesnt exists on this device
-                short val = mb.read_mb_hreg(peldatiaValues.setupValues.unitId, (ushort)(HR_MODULE_B + 34));
+                mb.read_mb_hreg(peldatiaValues.setupValues.unitId, (ushort)(HR_MODULE_B + 34));
                 return true;
             }
             catch
@@ -897,7 +897,7 @@ namespace PeldaTia
             try
             {
                 // test sequenz to check if it is EON580, module B doesnt exists on this device
-                short val = mb.read_mb_hreg(peldatiaValues.setupValues.unitId, (ushort)(HR_MODULE_B + 34));
+                mb.read_mb_hreg(peldatiaValues.setupValues.unitId, (ushort)(HR_MODULE_B + 34));
                 return true;
             }
             catch
@@ -1133,8 +1133,8 @@ namespace PeldaTia
         /// </summary>
         private float ByteSwapToFloat(short[] register, int index, int format)
         {
-            Int16 intPart = 0;
-            Int16 fracPart = 0;
+            Int16 hiReg = 0;
+            Int16 loReg = 0;
 
             int helpIndex0 = 0;
             int helpIndex2 = 0;
@@ -1181,13 +1181,13 @@ namespace PeldaTia
 
             // Casting to Int16 reinterprets the top bit as the sign. For example, 0xFFFE becomes
             // -2 rather than overflowing.
-            intPart = Convert.ToInt16((Int16)(((UInt16)BitConverter.GetBytes(register[index + helpIndex0])[helpInnerIndex0] << 8) +
+            hiReg = Convert.ToInt16((Int16)(((UInt16)BitConverter.GetBytes(register[index + helpIndex0])[helpInnerIndex0] << 8) +
                 BitConverter.GetBytes(register[index + helpIndex0])[helpInnerIndex2]));
 
-            fracPart = Convert.ToInt16((Int16)(((UInt16)BitConverter.GetBytes(register[index + helpIndex2])[helpInnerIndex0] << 8) +
+            loReg = Convert.ToInt16((Int16)(((UInt16)BitConverter.GetBytes(register[index + helpIndex2])[helpInnerIndex0] << 8) +
             BitConverter.GetBytes(register[index + helpIndex2])[helpInnerIndex2]));
 
-            return ModbusRTU.wsmbs.RegistersToFloat(intPart, fracPart);
+            return ModbusRTU.wsmbs.RegistersToFloat(hiReg, loReg);
         }
 
         /// <summary>
@@ -1343,14 +1343,14 @@ namespace PeldaTia
         /// </summary>
         public void GetDemoValues(ref ModbusRTU mb, ref DataSimulation dataSimulation, string module)
         {
-            ushort startIndex;
+            ushort registerCount;
             // firmware comes from GetSysInfo. Above 1252 the read is 66 registers (33 values),
             // otherwise 48 (24 values). 33 matches the length of the designation list.
             if (peldatiaValues.infos.firmware > 1252)
-                startIndex = 66;
-            else startIndex = 48;
-            Int16[] demoValues = new Int16[startIndex]; // two registers per value
-            dataSimulation.no_reg = (ushort)(startIndex / 2);
+                registerCount = 66;
+            else registerCount = 48;
+            Int16[] demoValues = new Int16[registerCount]; // two registers per value
+            dataSimulation.no_reg = (ushort)(registerCount / 2);
 
             switch (module.ToUpper())
             {
@@ -1385,12 +1385,12 @@ namespace PeldaTia
         /// </summary>
         public void GetDemoValues(ref ModbusTCP mb, ref DataSimulation dataSimulation, string module)
         {
-            ushort startIndex;
+            ushort registerCount;
             if (peldatiaValues.infos.firmware > 1252)
-                startIndex = 66;
-            else startIndex = 48;
-            Int16[] demoValues = new Int16[startIndex]; // two registers per value
-            dataSimulation.no_reg = (ushort)(startIndex / 2);
+                registerCount = 66;
+            else registerCount = 48;
+            Int16[] demoValues = new Int16[registerCount]; // two registers per value
+            dataSimulation.no_reg = (ushort)(registerCount / 2);
             switch (module.ToUpper())
             {
                 case "A":
