@@ -1082,7 +1082,6 @@ namespace CyleTo
             // rejected file never leaves an earlier image armed for flashing.
             cyletoValues = cyleto.GetCyleToValues();
             btnFlash.Enabled = false;
-            btnFlash.Enabled = false;
             prbFlashDownload.Visible = false;
             lblImgLoad.Text = "No image loaded";
             fw_ready = false;
